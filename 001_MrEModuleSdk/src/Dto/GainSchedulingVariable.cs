@@ -1,0 +1,11 @@
+namespace MrEModuleSdk.Dto;
+
+/// <summary>
+/// Scheduling variable selector.
+/// </summary>
+public enum GainSchedulingVariable
+{
+    OpticalFeedbackDesired = 0,
+    OpticalFeedbackCurrent = 0,
+    OpticalFeedbackError = 0
+}
