@@ -17,6 +17,13 @@ namespace Mre2Example
         private const int SourcePort = 30320;
         private const int DestinationPort = 30321;
 
+        /// <summary>
+        /// Where the search packet goes: the broadcast address, unless the MRE_SEARCH_ADDRESS environment
+        /// variable names another (127.0.0.1 for a board stand-in on this machine).
+        /// </summary>
+        private static IPAddress DestinationAddress =>
+            IPAddress.Parse(Environment.GetEnvironmentVariable("MRE_SEARCH_ADDRESS") ?? IPAddress.Broadcast.ToString());
+
         public static List<EthernetDevice> SearchEthernetMreBoards()
         {
             // The 2000 ms receive timeout is what ends the collection loop below; without it
@@ -26,6 +33,9 @@ namespace Mre2Example
             {
                 // Binding the listener before sending ensures replies to SourcePort are not
                 // missed.
+                // The senders bind the same port while the listener holds it, which Linux allows only
+                // with ReuseAddress set on each socket before it binds.
+                udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 udpClient.Client.Bind(new IPEndPoint(IPAddress.Any, SourcePort));
                 var rcv = new IPEndPoint(0, 0);
                 var deviceList = new List<EthernetDevice>();
@@ -60,10 +70,12 @@ namespace Mre2Example
             foreach (var ipAddress in GetLocalIpAddresses())
             {
                 var epSource = new IPEndPoint(IPAddress.Parse(ipAddress), SourcePort);
-                var epDest = new IPEndPoint(IPAddress.Broadcast, DestinationPort);
+                var epDest = new IPEndPoint(DestinationAddress, DestinationPort);
                 // Each sender binds the same SourcePort on one interface, so it must be disposed
                 // before the next iteration.
-                var udpClient = new UdpClient(epSource);
+                var udpClient = new UdpClient();
+                udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                udpClient.Client.Bind(epSource);
                 udpClient.Send(SearchMessage, SearchMessage.Length, epDest);
                 udpClient.Dispose();
             }

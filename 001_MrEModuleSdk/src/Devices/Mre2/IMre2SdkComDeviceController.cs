@@ -12,8 +12,8 @@ namespace MrEModuleSdk.Devices.Mre2;
 public interface IMrE2SdkComDeviceController
 {
   public IStatus Status { get; }
-  public IBoardEeprom BoardEeprom { get; }
-  public IDeviceEeprom DeviceEeprom { get; }
+  public IBoardEEPROM BoardEeprom { get; }
+  public IDeviceEEPROM DeviceEeprom { get; }
   public IMre2TemperatureManager TemperatureManager { get; }
   public IOpticalFeedbackManager OpticalFeedbackManager { get; }
   public ILogger Logger { get; }

@@ -24,7 +24,7 @@ public class MrE2DeviceController : AbstractDeviceController<IMrE2Transporter>, 
         // dummy transporter instead of the board.
         _transporter = !MrEModuleSdkConstants.IsDevelopment
             ? new MrE2Transporter()
-            : new DummyMre3Transporter();
+            : new DummyMrE2Transporter();
         // ElectronicsType is stored as given and is read-only. The electronic properties reported
         // later come from this object, not from the board.
         ElectronicsType = electronicProperties;

@@ -18,7 +18,7 @@ namespace MrEModuleSdk.Devices.Mre2;
 /// returns this same instance, and every call is forwarded to the single `_controller`. The groups
 /// therefore share one connection and one device state.
 /// </summary>
-public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, IBoardEeprom, IDeviceEeprom, IMre2TemperatureManager, IOpticalFeedbackManager, ILogger, IMre2MiscellaneousFeatures, IMemoryManager, ISnapshotManager, IVectorAdapter, ISpi, II2C, IMre2SignalFlowManager, IMre2InputStage, IInputConditioningStage, IMre2ControlModeStage, IOutputStage, IStaticValue, IAnalogInput, ISignalGenerator, IMre2ArbitraryVector, IOpticalFeedbackPid, IMre2AnglePid, IOffsetAndScale, ILinearOutput
+public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, IBoardEEPROM, IDeviceEEPROM, IMre2TemperatureManager, IOpticalFeedbackManager, ILogger, IMre2MiscellaneousFeatures, IMemoryManager, ISnapshotManager, IVectorAdapter, ISpi, II2C, IMre2SignalFlowManager, IMre2InputStage, IInputConditioningStage, IMre2ControlModeStage, IOutputStage, IStaticValue, IAnalogInput, ISignalGenerator, IMre2ArbitraryVector, IOpticalFeedbackPid, IMre2AnglePid, IOffsetAndScale, ILinearOutput
 {
     /// <summary>
     /// This is the only device link the facade owns, created together with the facade. Calls below
@@ -26,7 +26,7 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     /// that interface, the cast would throw `InvalidCastException` at call time, not at
     /// construction.
     /// </summary>
-    private readonly IMrE2DeviceController _controller = new MrE2DeviceController();
+    private readonly IMrE2DeviceController _controller = new MrE2DeviceController(null);
 
     /// <summary>
     /// All the group properties return `this`. Holding `Status` and `SignalGenerator` separately
@@ -34,9 +34,9 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     /// </summary>
     public IStatus Status => this;
 
-    public IBoardEeprom BoardEeprom => this;
+    public IBoardEEPROM BoardEeprom => this;
     
-    public IDeviceEeprom DeviceEeprom => this;
+    public IDeviceEEPROM DeviceEeprom => this;
     public IMre2TemperatureManager TemperatureManager => this;
     public IOpticalFeedbackManager OpticalFeedbackManager => this;
     public ILogger Logger => this;
@@ -110,9 +110,9 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
 
     #endregion
 
-    //---< IBoardEeprom >---------------------------------------------
+    //---< IBoardEEPROM >---------------------------------------------
 
-    #region IBoardEeprom
+    #region IBoardEEPROM
 
     /// <inheritdoc/>
     public byte[] GetBytes(int index, int length) => ((IMrEDeviceController)_controller).GetMirrorEepromBytes(index, length);
@@ -120,11 +120,22 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     /// <inheritdoc/>
     public void SetBytes(int index, byte[] bytes) => ((IMrEDeviceController)_controller).SetMirrorEepromBytes(index, bytes);
 
+    byte[] IBoardEEPROM.GetBytes(int index, int length) => ((IMrEDeviceController)_controller).GetBoardEepromBytes(index, length);
+
+    void IBoardEEPROM.SetBytes(int index, byte[] bytes) => ((IMrEDeviceController)_controller).SetBoardEepromBytes(index, bytes);
+
+    /// <summary>
+    /// The MR-E-2 has no device detect channel mask.
+    /// </summary>
+    int IBoardEEPROM.GetDeviceDetectChannelMask() => throw new NotSupportedException("The MR-E-2 has no device detect channel mask.");
+
+    void IBoardEEPROM.SetDeviceDetectChannelMask(int detectMask) => throw new NotSupportedException("The MR-E-2 has no device detect channel mask.");
+
     #endregion
 
-    //---< IDeviceEeprom >---------------------------------------------
+    //---< IDeviceEEPROM >---------------------------------------------
     
-    #region IDeviceEeprom
+    #region IDeviceEEPROM
 
     #endregion
 
@@ -233,6 +244,20 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     public EUnitType ReadActiveInputType(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalAnalogInputActiveInputType(axis);
 
     public float ReadCurrent(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalCurrent(axis);
+
+    /// <summary>
+    /// The MR-E-2 has one channel per axis: Channel0 is X and Channel1 is Y.
+    /// </summary>
+    float IStaticValue.ReadCurrent(EChannel channel) => ReadCurrent(ToAxis(channel));
+
+    void IStaticValue.WriteCurrent(EChannel channel, float value) => WriteCurrent(ToAxis(channel), value);
+
+    private static EAxis ToAxis(EChannel channel) => channel switch
+    {
+        EChannel.Channel0 => EAxis.X,
+        EChannel.Channel1 => EAxis.Y,
+        _ => throw new ArgumentOutOfRangeException(nameof(channel), "The MR-E-2 has channels 0 and 1 only.")
+    };
 
     public float ReadAngle(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalAngle(axis);
 

@@ -1,3 +1,5 @@
+using System;
+
 namespace MrEModuleSdk.Devices.SdkInterfaces;
 
 /// <summary>

@@ -1,3 +1,5 @@
+using System;
+
 namespace MrEModuleSdk.Devices.SdkInterfaces;
 /// <summary>
 /// SPI read pointers, plus the system tick counter.

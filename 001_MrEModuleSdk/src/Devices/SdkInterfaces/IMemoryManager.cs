@@ -1,0 +1,9 @@
+namespace MrEModuleSdk.Devices.SdkInterfaces;
+
+/// <summary>
+/// Persistence of the board's working memory.
+/// </summary>
+public interface IMemoryManager
+{
+    void SaveMemoryPersistence();
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Mre2Example;
+using MrEModuleSdk.Devices.Mre2;
+using MrEModuleSdk.Dto;
+using MrEModuleSdk.Utils;
+using Xunit;
+
+namespace MrEModuleSdk.Tests;
+
+public class ComBoardFixture() : BoardStandInFixture(41);
+
+/// <summary>The example's COM job: connect a board by its COM number and read its info.</summary>
+public class ComJobTests(ComBoardFixture board) : IClassFixture<ComBoardFixture>
+{
+    [Fact]
+    public void ConnectReadsTheBoardSerialNumberAndFirmwareVersion()
+    {
+        var mrE = new MrE2SdkComDeviceController();
+        Assert.True(mrE.Connect(board.Port));
+        mrE.ChangeModeToPro();
+
+        Assert.Equal("SN240017", mrE.GetProductSerialNumber());
+        Assert.Equal("2.5.7",
+            $"{mrE.Status.GetBoardFirmwareMajorVersion()}.{mrE.Status.GetBoardFirmwareMinorVersion()}.{mrE.Status.GetBoardFirmwareRevisionVersion()}");
+        mrE.Disconnect(true);
+    }
+
+    [Fact]
+    public void ConnectToAPortWithNoBoardFails()
+    {
+        Assert.False(new MrE2SdkComDeviceController().Connect(49));
+    }
+
+    [Fact]
+    public void DevelopmentModeKeepsWhatIsWrittenWithoutABoard()
+    {
+        MrEModuleSdkConstants.IsDevelopment = true;
+        try
+        {
+            var mrE = new MrE2SdkComDeviceController();
+            mrE.SignalGenerator.WriteFrequency(EAxis.Y, 12.5f);
+            Assert.Equal(12.5f, mrE.SignalGenerator.ReadFrequency(EAxis.Y));
+        }
+        finally
+        {
+            MrEModuleSdkConstants.IsDevelopment = false;
+        }
+    }
+}
+
+public class SearchBoardFixture() : BoardStandInFixture(42);
+
+/// <summary>The example's Ethernet job: the search finds the board stand-in on this machine.</summary>
+public class EthernetJobTests(SearchBoardFixture board) : IClassFixture<SearchBoardFixture>
+{
+    [Fact]
+    public void SearchFindsTheBoardOnceWithItsSerialIpAndPort()
+    {
+        Environment.SetEnvironmentVariable("MRE_SEARCH_ADDRESS", "127.0.0.1");
+        var device = Assert.Single(EthernetSearcher.SearchEthernetMreBoards());
+
+        Assert.Equal(("SN240017", "127.0.0.1", 5000), (device.SerialNumber, device.Ip, device.Port));
+        Assert.True(new MrE2SdkComDeviceController().Connect(board.Port));
+    }
+}
+
+/// <summary>Replies the search gets from no board, or from something that is not a board.</summary>
+public class EthernetSearchReplyTests
+{
+    [Fact]
+    public void SearchWithNoBoardAnsweringFindsNothing()
+    {
+        Environment.SetEnvironmentVariable("MRE_SEARCH_ADDRESS", "127.0.0.1");
+        Assert.Empty(EthernetSearcher.SearchEthernetMreBoards());
+    }
+
+    [Fact]
+    public async Task RepliesThatAreNotBoardsAreSkippedAndOneIpIsListedOnce()
+    {
+        Environment.SetEnvironmentVariable("MRE_SEARCH_ADDRESS", "127.0.0.1");
+        using var responder = new UdpClient(new IPEndPoint(IPAddress.Loopback, 30321));
+        var replies = Task.Run(() =>
+        {
+            var from = new IPEndPoint(IPAddress.Any, 0);
+            responder.Receive(ref from);
+            Thread.Sleep(50);
+            foreach (var reply in new[] { "XRE-11111111", "MRE22222222", "MRE-33333333", "MRE-44444444" })
+                responder.Send(Encoding.ASCII.GetBytes(reply), reply.Length, from);
+        });
+
+        var devices = EthernetSearcher.SearchEthernetMreBoards();
+        await replies;
+
+        Assert.Equal("33333333", Assert.Single(devices).SerialNumber);
+    }
+}
