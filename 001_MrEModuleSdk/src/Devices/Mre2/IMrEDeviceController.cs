@@ -96,6 +96,8 @@ public interface IMrEDeviceController : ISpecificKummenbergDeviceController
   public float ReadInputSignalArbitraryVectorMaximumSamplingRate(EAxis axis);
   public float ReadInputSignalArbitraryVectorMinimumSamplingRate(EAxis axis);
   public bool ReadInputSignalArbitraryVectorRunning(EAxis axis);
+  public int ReadInputSignalArbitraryVectorCycles(EAxis axis);
+  public void WriteInputSignalArbitraryVectorCycles(EAxis axis, int cycles);
   public float ReadInputSignalArbitraryVectorSampleRate(EAxis axis);
   public EUnitType ReadInputSignalArbitraryVectorUnit(EAxis axis);
   public float ReadInputSignalCurrent(EAxis axis);
@@ -111,6 +113,7 @@ public interface IMrEDeviceController : ISpecificKummenbergDeviceController
   public float ReadInputSignalSignalGeneratorPhaseDelay(EAxis axis);
   public EWaveformShape ReadInputSignalSignalGeneratorShape(EAxis axis);
   public EUnitType ReadInputSignalSignalGeneratorUnit(EAxis axis);
+  public bool ReadInputSignalSignalGeneratorRunning(EAxis axis);
   public float ReadLinearOutputStageActualCurrent(EAxis axis);
   public float ReadLinearOutputStageAverageLimitPeriod(EAxis axis);
   public float ReadLinearOutputStageAverageLimitSum(EAxis axis);
