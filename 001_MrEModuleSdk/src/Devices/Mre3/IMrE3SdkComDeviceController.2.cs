@@ -9,7 +9,7 @@ namespace MrEModuleSdk.Devices.Mre3;
 /// Top-level facade for an MrE3 device, grouping the register families into feature objects, with
 /// raw register and vector access kept for anything they do not cover.
 /// </summary>
-public interface IMrE3SdkComDeviceController
+public partial interface IMrE3SdkComDeviceController
 {
     IStatus Status { get; }
     IBoardEEPROM BoardEeprom { get; }

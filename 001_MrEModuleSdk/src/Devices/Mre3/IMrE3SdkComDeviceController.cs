@@ -9,5 +9,5 @@ namespace MrEModuleSdk.Devices.Mre3;
 /// The public contract that client programs code against. The input stage and signal flow
 /// interfaces are not included here, so callers reach those only through the concrete class.
 /// </summary>
-public interface IMrE3SdkComDeviceController : IOpticalFeedback, IStatus, II2C, ISpi, IDeviceEEPROM, IBoardEEPROM,
+public partial interface IMrE3SdkComDeviceController : IOpticalFeedback, IStatus, II2C, ISpi, IDeviceEEPROM, IBoardEEPROM,
     ISnapshotManager, IMre3TemperatureManager, ILogger, IMiscellaneousFeatures, IVectorAdapter, IRadialBasisFunction;

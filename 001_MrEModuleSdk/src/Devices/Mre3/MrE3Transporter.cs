@@ -409,8 +409,8 @@ namespace MrEModuleSdk.Devices.Mre3
             // The register value is cast without a range check, so a value outside EUnitType comes
             // back as an undefined member.
             return (EUnitType)GetSingleRegisterValueInt((axis == EAxis.X)
-                ? Registers.EmrE3Registers.InputStageStaticInputActiveInputTypeX
-                : Registers.EmrE3Registers.InputStageStaticInputActiveInputTypeY);
+                ? Registers.EmrE3Registers.InputStageStaticInputActiveStaticInputTypeX
+                : Registers.EmrE3Registers.InputStageStaticInputActiveStaticInputTypeY);
         }
 
         /// <summary>
@@ -424,8 +424,8 @@ namespace MrEModuleSdk.Devices.Mre3
             return (ushort)
                 GetSingleRegisterValueInt(
                     axis == EAxis.X
-                        ? Registers.EmrE3Registers.InputStageAnalogInputXValue
-                        : Registers.EmrE3Registers.InputStageAnalogInputYValue);
+                        ? Registers.EmrE3Registers.InputStageAnalogInputAdcRawValueX
+                        : Registers.EmrE3Registers.InputStageAnalogInputAdcRawValueY);
         }
 
         /// <summary>
@@ -436,9 +436,9 @@ namespace MrEModuleSdk.Devices.Mre3
         public EUnitType ReadInputSignalAnalogInputActiveInputType(EAxis axis)
         {
             return axis == EAxis.X
-                ? (EUnitType)GetSingleRegisterValueInt(Registers.EmrE3Registers.InputStageAnalogInputXActiveInputType)
+                ? (EUnitType)GetSingleRegisterValueInt(Registers.EmrE3Registers.InputStageAnalogInputActiveInputTypeX)
                 : (EUnitType)GetSingleRegisterValueInt(
-                    Registers.EmrE3Registers.InputStageAnalogInputYActiveInputType);
+                    Registers.EmrE3Registers.InputStageAnalogInputActiveInputTypeY);
         }
 
         /// <summary>
@@ -688,8 +688,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public float ReadInputSignalSignalGeneratorDutyCycles(EAxis axis)
         {
             return GetSingleRegisterValueFloat(axis == EAxis.X
-                ? Registers.EmrE3Registers.InputStageSignalGeneratorDutyCyclesX
-                : Registers.EmrE3Registers.InputStageSignalGeneratorDutyCyclesY);
+                ? Registers.EmrE3Registers.InputStageSignalGeneratorDutyCycleX
+                : Registers.EmrE3Registers.InputStageSignalGeneratorDutyCycleY);
         }
 
         /// <summary>
@@ -700,8 +700,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void WriteInputSignalSignalGeneratorDutyCycles(EAxis axis, float dutyCycles)
         {
             SetRegisterValue((axis == EAxis.X)
-                    ? Registers.EmrE3Registers.InputStageSignalGeneratorDutyCyclesX
-                    : Registers.EmrE3Registers.InputStageSignalGeneratorDutyCyclesY,
+                    ? Registers.EmrE3Registers.InputStageSignalGeneratorDutyCycleX
+                    : Registers.EmrE3Registers.InputStageSignalGeneratorDutyCycleY,
                 dutyCycles);
         }
 
@@ -752,8 +752,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void WriteInputSignalArbitraryVectorExternalTriggerGpio(EAxis axis, EExternalTriggerGpiox gpio)
         {
             SetRegisterValue((axis == EAxis.X)
-                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioX
-                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioY, (int)gpio);
+                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxX
+                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxY, (int)gpio);
         }
 
         /// <summary>
@@ -766,8 +766,8 @@ namespace MrEModuleSdk.Devices.Mre3
             // Read as a float and cast, as in the trigger read above; the Gpiox read further down
             // uses the integer read of the same registers.
             return (EExternalTriggerGpiox) GetSingleRegisterValueFloat((axis == EAxis.X)
-                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioX
-                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioY);
+                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxX
+                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxY);
         }
 
         /// <summary>
@@ -823,8 +823,8 @@ namespace MrEModuleSdk.Devices.Mre3
             var regs = selectedInputStageSystemRegisters.GetInputStageRegisterSystemId(axis);
 
             SetRegisterValue(axis == EAxis.X
-                    ? Registers.EmrE3Registers.InputStageSystemsX
-                    : Registers.EmrE3Registers.InputStageSystemsY,
+                    ? Registers.EmrE3Registers.InputStageSystemX
+                    : Registers.EmrE3Registers.InputStageSystemY,
                 (int)regs);
         }
 
@@ -841,8 +841,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public EmrEInputStageSystems ReadActiveInputStageSystem(EAxis axis)
         {
             var activeInputStageSystem = GetSingleRegisterValueInt(axis == EAxis.X
-                ? Registers.EmrE3Registers.InputStageSystemsX
-                : Registers.EmrE3Registers.InputStageSystemsY);
+                ? Registers.EmrE3Registers.InputStageSystemX
+                : Registers.EmrE3Registers.InputStageSystemY);
 
             // -1 and any value not defined in EmrESystemsRegisters both map to Unknown instead of
             // throwing.
@@ -882,8 +882,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void WriteInputSignalArbitraryVectorExternalTriggerGpiox(EAxis axis, EExternalTriggerGpiox gpiox)
         {
             SetRegisterValue((axis == EAxis.X)
-                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioX
-                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioY, (int)gpiox);
+                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxX
+                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxY, (int)gpiox);
         }
 
         /// <summary>
@@ -918,8 +918,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public bool ReadControlModeOfPidGainScheduling(EAxis axis)
         {
             return (axis == EAxis.X)
-                ? GetSingleRegisterValueInt(Registers.EmrE3Registers.ControlModeStageOfPidGainSchedulingEnabledX) == 1
-                : GetSingleRegisterValueInt(Registers.EmrE3Registers.ControlModeStageOfPidGainSchedulingEnabledY) ==
+                ? GetSingleRegisterValueInt(Registers.EmrE3Registers.ControlModeStageOfPidEnableGainSchedulingX) == 1
+                : GetSingleRegisterValueInt(Registers.EmrE3Registers.ControlModeStageOfPidEnableGainSchedulingY) ==
                   1;
         }
 
@@ -931,8 +931,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void SwitchControlModeOfPidGainScheduling(EAxis axis, bool enabled)
         {
             SetRegisterValue((axis == EAxis.X)
-                ? Registers.EmrE3Registers.ControlModeStageOfPidGainSchedulingEnabledX
-                : Registers.EmrE3Registers.ControlModeStageOfPidGainSchedulingEnabledY, enabled ? 1 : 0);
+                ? Registers.EmrE3Registers.ControlModeStageOfPidEnableGainSchedulingX
+                : Registers.EmrE3Registers.ControlModeStageOfPidEnableGainSchedulingY, enabled ? 1 : 0);
         }
 
         /// <summary>
@@ -1259,8 +1259,8 @@ namespace MrEModuleSdk.Devices.Mre3
             if (result == 0)
             {
                 result = GetSingleRegisterValueInt((axis == EAxis.X)
-                    ? Registers.EmrE3Registers.InputStageVectorPatternEndIndexI2CX
-                    : Registers.EmrE3Registers.InputStageVectorPatternEndIndexI2CY);
+                    ? Registers.EmrE3Registers.InputStageVectorPatternEndIndex2X
+                    : Registers.EmrE3Registers.InputStageVectorPatternEndIndex2Y);
             }
 
             // The register holds a point index; multiplying by 4 gives the byte offset used for
@@ -1471,8 +1471,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public EExternalTriggerGpiox ReadInputSignalArbitraryVectorExternalTriggerGpiox(EAxis axis)
         {
             return (EExternalTriggerGpiox)GetSingleRegisterValueInt(axis == EAxis.X
-                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioX
-                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioY);
+                ? Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxX
+                : Registers.EmrE3Registers.InputStageVectorPatternExternalTriggerGpioxY);
         }
 
         public void WriteInputSignalArbitraryVectorSampleRate(EAxis axis, float value)
@@ -2494,8 +2494,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public bool ReadControlModeOfPidDerivativeTermFilterEnabled(EAxis axis)
         {
             return GetSingleRegisterValueInt((axis == EAxis.X)
-                ? Registers.EmrE3Registers.ControlModeStageOfPidDerivativeTermFilterEnabledX
-                : Registers.EmrE3Registers.ControlModeStageOfPidDerivativeTermFilterEnabledY) == 1;
+                ? Registers.EmrE3Registers.ControlModeStageOfPidEnableDerivativeTermFilterX
+                : Registers.EmrE3Registers.ControlModeStageOfPidEnableDerivativeTermFilterY) == 1;
         }
 
         /// <summary>
@@ -2506,8 +2506,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void SwitchControlModeOfPidDerivativeTermFilter(EAxis axis, bool enabled)
         {
             SetRegisterValue((axis == EAxis.X)
-                ? Registers.EmrE3Registers.ControlModeStageOfPidDerivativeTermFilterEnabledX
-                : Registers.EmrE3Registers.ControlModeStageOfPidDerivativeTermFilterEnabledY, enabled ? 1 : 0);
+                ? Registers.EmrE3Registers.ControlModeStageOfPidEnableDerivativeTermFilterX
+                : Registers.EmrE3Registers.ControlModeStageOfPidEnableDerivativeTermFilterY, enabled ? 1 : 0);
         }
 
         /// <summary>
@@ -2541,8 +2541,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public bool ReadControlModeAnglePidGainScheduling(EAxis axis)
         {
             return GetSingleRegisterValueInt((axis == EAxis.X)
-                ? Registers.EmrE3Registers.ControlModeStageAnglePidGainSchedulingEnabledX
-                : Registers.EmrE3Registers.ControlModeStageAnglePidGainSchedulingEnabledY) == 1;
+                ? Registers.EmrE3Registers.ControlModeStageAnglePidEnableGainSchedulingX
+                : Registers.EmrE3Registers.ControlModeStageAnglePidEnableGainSchedulingY) == 1;
         }
 
         /// <summary>
@@ -2553,8 +2553,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void SwitchControlModeAnglePidGainScheduling(EAxis axis, bool enabled)
         {
             SetRegisterValue((axis == EAxis.X)
-                ? Registers.EmrE3Registers.ControlModeStageAnglePidGainSchedulingEnabledX
-                : Registers.EmrE3Registers.ControlModeStageAnglePidGainSchedulingEnabledY, enabled ? 1 : 0);
+                ? Registers.EmrE3Registers.ControlModeStageAnglePidEnableGainSchedulingX
+                : Registers.EmrE3Registers.ControlModeStageAnglePidEnableGainSchedulingY, enabled ? 1 : 0);
         }
 
         /// <summary>
@@ -3002,8 +3002,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public bool ReadControlModeAnglePidDerivativeTermFilterEnabled(EAxis axis)
         {
             return GetSingleRegisterValueInt((axis == EAxis.X)
-                ? Registers.EmrE3Registers.ControlModeStageAnglePidDerivativeTermFilterEnabledX
-                : Registers.EmrE3Registers.ControlModeStageAnglePidDerivativeTermFilterEnabledY) == 1;
+                ? Registers.EmrE3Registers.ControlModeStageAnglePidEnableDerivativeTermFilterX
+                : Registers.EmrE3Registers.ControlModeStageAnglePidEnableDerivativeTermFilterY) == 1;
         }
 
         /// <summary>
@@ -3014,8 +3014,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void SwitchControlModeAnglePidDerivativeTermFilter(EAxis axis, bool enabled)
         {
             SetRegisterValue((axis == EAxis.X)
-                ? Registers.EmrE3Registers.ControlModeStageAnglePidDerivativeTermFilterEnabledX
-                : Registers.EmrE3Registers.ControlModeStageAnglePidDerivativeTermFilterEnabledY, enabled ? 1 : 0);
+                ? Registers.EmrE3Registers.ControlModeStageAnglePidEnableDerivativeTermFilterX
+                : Registers.EmrE3Registers.ControlModeStageAnglePidEnableDerivativeTermFilterY, enabled ? 1 : 0);
         }
 
         /// <summary>
@@ -3367,39 +3367,39 @@ namespace MrEModuleSdk.Devices.Mre3
         public bool IsOutputStageEnabled(EAxis axis)
         {
             // Any nonzero PWM state counts as enabled.
-            return GetSingleRegisterValueInt((axis == EAxis.X) ? Registers.EmrE3Registers.OutputStagePWMStateX
-                : Registers.EmrE3Registers.OutputStagePWMStateY) != 0;
+            return GetSingleRegisterValueInt((axis == EAxis.X) ? Registers.EmrE3Registers.OutputStageEnabledChannel0
+                : Registers.EmrE3Registers.OutputStageEnabledChannel1) != 0;
         }
 
         public void EnableOutputStage(bool enable, EAxis axis)
         {
             // The bool is passed as is, unlike other flag writes that send 1 or 0.
-            SetRegisterValue((axis == EAxis.X) ? Registers.EmrE3Registers.OutputStagePWMStateX
-                : Registers.EmrE3Registers.OutputStagePWMStateY, enable);
+            SetRegisterValue((axis == EAxis.X) ? Registers.EmrE3Registers.OutputStageEnabledChannel0
+                : Registers.EmrE3Registers.OutputStageEnabledChannel1, enable);
         }
 
         public float GetADCI(EAxis axis)
         {
             return GetSingleRegisterValueFloat((axis == EAxis.X)
-                ? Registers.EmrE3Registers.OutputStageADCIX : Registers.EmrE3Registers.OutputStageADCIY);
+                ? Registers.EmrE3Registers.MiscFeaturesADCIChannel0 : Registers.EmrE3Registers.MiscFeaturesADCIChannel1);
         }
 
         public float GetADCV(EAxis axis)
         {
             return GetSingleRegisterValueFloat((axis == EAxis.X)
-                ? Registers.EmrE3Registers.OutputStageADCVX : Registers.EmrE3Registers.OutputStageADCVY);
+                ? Registers.EmrE3Registers.MiscFeaturesADCVChannel0 : Registers.EmrE3Registers.MiscFeaturesADCVChannel1);
         }
 
         public int GetDevPower(EAxis axis)
         {
             return GetSingleRegisterValueInt((axis == EAxis.X)
-                ? Registers.EmrE3Registers.MiscFeaturesPowerStateX : Registers.EmrE3Registers.MiscFeaturesPowerStateY);
+                ? Registers.EmrE3Registers.MiscFeaturesDevPowerChannel0 : Registers.EmrE3Registers.MiscFeaturesDevPowerChannel1);
         }
 
         public void SetDevPower(int value, EAxis axis)
         {
             SetRegisterValue((axis == EAxis.X)
-                ? Registers.EmrE3Registers.MiscFeaturesPowerStateX : Registers.EmrE3Registers.MiscFeaturesPowerStateY, value);
+                ? Registers.EmrE3Registers.MiscFeaturesDevPowerChannel0 : Registers.EmrE3Registers.MiscFeaturesDevPowerChannel1, value);
         }
 
         public float GetUin()
@@ -3419,8 +3419,8 @@ namespace MrEModuleSdk.Devices.Mre3
 
         public float GetAnalogInput(EAxis axis)
         {
-            return GetSingleRegisterValueFloat((axis == EAxis.X) ? Registers.EmrE3Registers.MiscFeaturesAnalogXValue 
-                : Registers.EmrE3Registers.MiscFeaturesAnalogYValue);
+            return GetSingleRegisterValueFloat((axis == EAxis.X) ? Registers.EmrE3Registers.MiscFeaturesAnalogInputChannel0 
+                : Registers.EmrE3Registers.MiscFeaturesAnalogInputChannel1);
         }
 
         public float GetPinAverage()
@@ -3476,8 +3476,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public float GetRadialBasisFunction(EAxis axis)
         {
             return GetSingleRegisterValueFloat((axis == EAxis.X)
-                ? Registers.EmrE3Registers.RadialPatternRbfX
-                : Registers.EmrE3Registers.RadialPatternRbfY);
+                ? Registers.EmrE3Registers.MirrorCoordinateX
+                : Registers.EmrE3Registers.MirrorCoordinateY);
         }
 
         public byte[] GetValue(int registerId)
@@ -3521,8 +3521,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public void WriteInputSignalSignalGeneratorExternalTriggerGpiox(EAxis axis, EExternalTriggerGpiox gpiox)
         {
             SetRegisterValue((axis == EAxis.X)
-                    ? Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioX
-                    : Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioY,
+                    ? Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioxX
+                    : Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioxY,
                 (int)gpiox);
         }
 
@@ -3534,8 +3534,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public EExternalTriggerGpiox ReadInputSignalSignalGeneratorExternalTriggerGpiox(EAxis axis)
         {
             return (EExternalTriggerGpiox)GetSingleRegisterValueInt((axis == EAxis.X)
-                ? Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioX
-                : Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioY);
+                ? Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioxX
+                : Registers.EmrE3Registers.InputStageSignalGeneratorExternalTriggerGpioxY);
         }
 
         /// <summary>
@@ -3553,8 +3553,8 @@ namespace MrEModuleSdk.Devices.Mre3
                 throw new ArgumentOutOfRangeException(nameof(value), "Value has to be in range <0.0,1.0>");
             }
 
-            SetRegisterValue((axis == EAxis.X) ? Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerDutyCycleX
-                : Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerDutyCycleY, value);
+            SetRegisterValue((axis == EAxis.X) ? Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerDutyCycleX
+                : Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerDutyCycleY, value);
         }
 
         /// <summary>
@@ -3564,8 +3564,8 @@ namespace MrEModuleSdk.Devices.Mre3
         /// <param name="value">Set value of the OutputTriggerTimeShift parameter in SignalGenerator</param>
         public void WriteInputSignalSignalGeneratorOutputTriggerTimeShift(EAxis axis, float value)
         {
-            SetRegisterValue((axis == EAxis.X) ? Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerTimeShiftX
-                : Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerTimeShiftY, value);
+            SetRegisterValue((axis == EAxis.X) ? Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerTimeShiftX
+                : Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerTimeShiftY, value);
         }
 
         /// <summary>
@@ -3576,8 +3576,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public float ReadInputSignalSignalGeneratorOutputTriggerTimeShift(EAxis axis)
         {
             return GetSingleRegisterValueFloat((axis == EAxis.X) 
-                ? Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerTimeShiftX
-                : Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerTimeShiftY);
+                ? Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerTimeShiftX
+                : Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerTimeShiftY);
         }
 
         /// <summary>
@@ -3588,8 +3588,8 @@ namespace MrEModuleSdk.Devices.Mre3
         public float ReadInputSignalSignalGeneratorOutputTriggerDutyCycle(EAxis axis)
         {
             return GetSingleRegisterValueFloat((axis == EAxis.X) 
-                ? Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerDutyCycleX
-                : Registers.EmrE3Registers.InputStageSignalGeneratorOutputTriggerDutyCycleY);
+                ? Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerDutyCycleX
+                : Registers.EmrE3Registers.InputSignalSignalGeneratorOutputTriggerDutyCycleY);
         }
 
         /// <summary>
