@@ -1225,11 +1225,12 @@ public class MrE3DeviceController : AbstractDeviceController<IMrE3Transporter>, 
     }
 
     /// <summary>
-    /// By default this reads 5000 samples starting at sample 0 from the given logged register.
+    /// By default this reads 5000 samples starting at sample 0 from the given logged register. The
+    /// transporter takes an end index, so the count is passed as startIndex + count.
     /// </summary>
     public IList<float> ReadLoggerRegisterLog(int registerNumber, int startIndex = 0, int count = 5000)
     {
-        return _transporter.ReadLoggerRegisterLog(registerNumber, startIndex, count);
+        return _transporter.ReadLoggerRegisterLog(registerNumber, startIndex, startIndex + count);
     }
 
     public float ReadLinearOutputStageActualCurrent(EAxis axis)

@@ -384,11 +384,11 @@ public class MrE3SdkComDeviceController :
     }
 
     /// <summary>
-    /// Through an IOffsetAndScale reference, ReadOffset reads the signal generator offset. Called
-    /// on the class type, the public ReadOffset reads the input conditioning offset instead, so the
-    /// two paths return different registers.
+    /// Through an ISignalGenerator reference, ReadOffset reads the signal generator offset. Called
+    /// on the class type or through IOffsetAndScale, the public ReadOffset reads the input
+    /// conditioning offset instead, so the two paths return different registers.
     /// </summary>
-    float IOffsetAndScale.ReadOffset(EAxis axis)
+    float ISignalGenerator.ReadOffset(EAxis axis)
     {
         return _controller.ReadInputSignalSignalGeneratorOffset(axis);
     }
@@ -437,10 +437,11 @@ public class MrE3SdkComDeviceController :
     }
 
     /// <summary>
-    /// Through an IOffsetAndScale reference this writes the signal generator offset. Called on the
-    /// class type, the public WriteOffset writes the input conditioning offset instead.
+    /// Through an ISignalGenerator reference this writes the signal generator offset. Called on the
+    /// class type or through IOffsetAndScale, the public WriteOffset writes the input conditioning
+    /// offset instead.
     /// </summary>
-    void IOffsetAndScale.WriteOffset(EAxis axis, float offset)
+    void ISignalGenerator.WriteOffset(EAxis axis, float offset)
     {
         _controller.WriteInputSignalSignalGeneratorOffset(axis, offset);
     }
@@ -594,8 +595,9 @@ public class MrE3SdkComDeviceController :
     #region Offset And Scale
 
     /// <summary>
-    /// Called on the class type, this writes the input conditioning offset. Through an
-    /// IOffsetAndScale reference the explicit overload writes the signal generator offset instead.
+    /// Called on the class type or through IOffsetAndScale, this writes the input conditioning
+    /// offset. Through an ISignalGenerator reference the explicit overload writes the signal
+    /// generator offset instead.
     /// </summary>
     public void WriteOffset(EAxis axis, float offset)
     {
@@ -608,8 +610,8 @@ public class MrE3SdkComDeviceController :
     }
 
     /// <summary>
-    /// Class-type call reads the input conditioning offset. See the explicit
-    /// IOffsetAndScale.ReadOffset for the other target.
+    /// Class-type and IOffsetAndScale calls read the input conditioning offset. See the explicit
+    /// ISignalGenerator.ReadOffset for the other target.
     /// </summary>
     public float ReadOffset(EAxis axis)
     {
@@ -681,11 +683,9 @@ public class MrE3SdkComDeviceController :
         _controller.WriteInputSignalArbitraryVectorRunning(axis, running);
     }
 
-    // Duplicate to XY PID
-
     public float GetSampleRate(EAxis axis)
     {
-        return _controller.ReadControlModeAnglePidCutOffFrequency(axis);
+        return _controller.ReadInputSignalArbitraryVectorSampleRate(axis);
     }
 
     /// <summary>
@@ -735,12 +735,12 @@ public class MrE3SdkComDeviceController :
     }
 
     /// <summary>
-    /// Reachable only through an ISignalGenerator reference. It returns the arbitrary vector
+    /// Reachable only through an ISignalGenerator reference. It returns the signal generator
     /// running flag for the axis.
     /// </summary>
     bool ISignalGenerator.IsRunning(EAxis axis)
     {
-        return _controller.ReadInputSignalArbitraryVectorRunning(axis);
+        return _controller.ReadInputSignalSignalGeneratorRunning(axis);
     }
 
     void IArbitraryVector.SetUnitType(EAxis axis, GeneralModuleCore.Dtos.EUnitType unit)
@@ -1628,7 +1628,7 @@ public class MrE3SdkComDeviceController :
     }
 
     /// <summary>
-    /// Returns the angle PID cutoff frequency for the axis. GetSampleRate returns this same value.
+    /// Returns the angle PID cutoff frequency for the axis.
     /// </summary>
     public float ReadCutOffFrequency(EAxis axis)
     {

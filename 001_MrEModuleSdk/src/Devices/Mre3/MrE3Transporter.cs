@@ -1426,11 +1426,9 @@ namespace MrEModuleSdk.Devices.Mre3
 
         public float ReadInputSignalArbitraryVectorSampleRate(EAxis axis)
         {
-            // The sample rate is read as an integer and widened to float, while the write stores a
-            // float.
             return axis == EAxis.X
-                ? GetSingleRegisterValueInt(Registers.EmrE3Registers.InputStageVectorPatternSampleRateX)
-                : GetSingleRegisterValueInt(Registers.EmrE3Registers.InputStageVectorPatternSampleRateY);
+                ? GetSingleRegisterValueFloat(Registers.EmrE3Registers.InputStageVectorPatternSampleRateX)
+                : GetSingleRegisterValueFloat(Registers.EmrE3Registers.InputStageVectorPatternSampleRateY);
         }
 
         public float ReadInputSignalArbitraryVectorMinimumSamplingRate(EAxis axis)
@@ -1824,9 +1822,7 @@ namespace MrEModuleSdk.Devices.Mre3
         /// <returns>OutputStage Temperature as float.</returns>
         public float ReadTemperatureBaseUnitOutputStageBoard()
         {
-            // This temperature is read as an integer and returned as a float, unlike the other
-            // temperature reads.
-            return GetSingleRegisterValueInt(Registers.EmrE3Registers.BaseUnitOutputStageBoardTemperature);
+            return GetSingleRegisterValueFloat(Registers.EmrE3Registers.BaseUnitOutputStageBoardTemperature);
         }
 
         /// <summary>
