@@ -268,12 +268,11 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     public float ReadFrequency(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorFrequency(axis);
 
     /// <summary>
-    /// Explicit implementation, reached only through an `IOffsetAndScale` reference such as the
-    /// `OffsetAndScale` property. It reads the signal generator offset. The public `ReadOffset`
-    /// further down reads the input-conditioning offset. Which register is read depends on the
-    /// static type the caller uses.
+    /// Explicit implementation, reached only through an `ISignalGenerator` reference such as the
+    /// `SignalGenerator` property. It reads the signal generator offset. The public `ReadOffset`
+    /// further down reads the input-conditioning offset and serves `IOffsetAndScale`.
     /// </summary>
-    float IOffsetAndScale.ReadOffset(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorOffset(axis);
+    float ISignalGenerator.ReadOffset(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorOffset(axis);
 
     public float ReadPhaseDelay(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorPhaseDelay(axis);
 
@@ -297,22 +296,21 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     public void WriteFrequency(EAxis axis, float value) => ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorFrequency(axis, value);
 
     /// <summary>
-    /// Same split as the read. Through `IOffsetAndScale` this writes the signal generator offset,
+    /// Same split as the read. Through `ISignalGenerator` this writes the signal generator offset,
     /// while the public `WriteOffset` writes the input-conditioning offset.
     /// </summary>
-    void IOffsetAndScale.WriteOffset(EAxis axis, float offset) => ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorOffset(axis, offset);
+    void ISignalGenerator.WriteOffset(EAxis axis, float offset) => ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorOffset(axis, offset);
 
     public void WritePhaseDelay(EAxis axis, float phaseDelay) => ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorPhaseDelay(axis, phaseDelay);
 
     /// <summary>
-    /// Explicit `ISignalGenerator` cycle read. It forwards to the same controller call as the
-    /// public `ReadCycles`, so both views return the same value.
+    /// Explicit `ISignalGenerator` cycle read. The public `ReadCycles` reads the arbitrary-vector
+    /// cycles instead.
     /// </summary>
     int ISignalGenerator.ReadCycles(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorCycles(axis);
 
     /// <summary>
-    /// Same target as the public `WriteCycles`, so writing through either view sets the same cycle
-    /// count.
+    /// Signal generator cycles; the public `WriteCycles` sets the arbitrary-vector cycles.
     /// </summary>
     void ISignalGenerator.WriteCycles(EAxis axis, int cycles) => ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorCycles(axis, cycles);
 
@@ -369,7 +367,7 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     EUnitType ISignalGenerator.ReadUnitType(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorUnit(axis);
 
     /// <summary>
-    /// Writes the input-conditioning offset. This is distinct from `IOffsetAndScale.WriteOffset`,
+    /// Writes the input-conditioning offset. This is distinct from `ISignalGenerator.WriteOffset`,
     /// which targets the signal generator.
     /// </summary>
     public void WriteOffset(EAxis axis,  float offset) => ((IMrEDeviceController)_controller).WriteInputConditioningOffsetAndScaleOffset(axis, offset);
@@ -425,7 +423,7 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
 
 
 
-    public float ReadSampleRate(EAxis axis) => ((IMrEDeviceController)_controller).ReadControlModeAnglePidCutOffFrequency(axis);
+    public float ReadSampleRate(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorSampleRate(axis);
 
     /// <summary>
     /// Writes the arbitrary-vector sample rate. Keep it within the range reported by the minimum
@@ -444,12 +442,12 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     public float ReadMaximumSamplingRate(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorMaximumSamplingRate(axis);
 
     /// <summary>
-    /// Public counterpart of the explicit `ISignalGenerator.ReadCycles`. Both hit the signal
-    /// generator cycle register.
+    /// Arbitrary-vector cycles, serving `IMre2ArbitraryVector`. The explicit `ISignalGenerator.ReadCycles`
+    /// hits the signal generator cycle register.
     /// </summary>
-    public int ReadCycles(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorCycles(axis);
+    public int ReadCycles(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorCycles(axis);
 
-    public void WriteCycles(EAxis axis, int cycles) => ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorCycles(axis, cycles);
+    public void WriteCycles(EAxis axis, int cycles) => ((IMrEDeviceController)_controller).WriteInputSignalArbitraryVectorCycles(axis, cycles);
 
     /// <summary>
     /// Explicit signal generator trigger read, reached through `ISignalGenerator` references. It is
@@ -463,7 +461,7 @@ public class MrE2SdkComDeviceController : IMrE2SdkComDeviceController, IStatus, 
     public void WriteExternalTrigger(EAxis axis, EExternalTriggerType trigger) => ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorExternalTrigger(axis, trigger);
 
 
-    bool ISignalGenerator.IsRunning(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorRunning(axis);
+    bool ISignalGenerator.IsRunning(EAxis axis) => ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorRunning(axis);
 
     /// <summary>
     /// Unit for the arbitrary vector only. It does not change the signal generator unit.
