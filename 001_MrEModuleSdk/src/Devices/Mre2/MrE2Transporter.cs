@@ -124,7 +124,7 @@ namespace MrEModuleSdk.Devices.Mre2
 
         public void WriteMiscellaneousFeaturesMirrorLedIntensity(float ledIntensity)
         {
-            if (ledIntensity < 0f && ledIntensity > 1)
+            if (ledIntensity < 0f || ledIntensity > 1)
             {
                 throw new ArgumentOutOfRangeException(nameof(ledIntensity),
                     "Mirror led intensity is out of range <0,1>. 1.0 corresponds to 100mA");
@@ -888,12 +888,11 @@ namespace MrEModuleSdk.Devices.Mre2
         }
 
         /// <summary>
-        /// The sample rate register is read as an integer, so any fractional part is lost before
-        /// widening to float.
+        /// The sample rate register is a float, read as written.
         /// </summary>
         public float ReadInputSignalArbitraryVectorSampleRate(EAxis axis) => axis == EAxis.X
-            ? GetSingleRegisterValueInt(EmrE2Registers.InputStageVectorPatternSampleRateX)
-            : GetSingleRegisterValueInt(EmrE2Registers.InputStageVectorPatternSampleRateY);
+            ? GetSingleRegisterValueFloat(EmrE2Registers.InputStageVectorPatternSampleRateX)
+            : GetSingleRegisterValueFloat(EmrE2Registers.InputStageVectorPatternSampleRateY);
 
         public float ReadInputSignalArbitraryVectorMinimumSamplingRate(EAxis axis)
         {
