@@ -1407,12 +1407,12 @@ public class MrE2DeviceController : AbstractDeviceController<IMrE2Transporter>, 
     }
 
     /// <summary>
-    /// By default this reads up to 5000 samples starting at index 0. Both values are passed through
-    /// unchanged, so range checks happen in the transporter.
+    /// By default this reads up to 5000 samples starting at index 0. The transporter takes an end
+    /// index, so the count is passed as startIndex + count; range checks happen in the transporter.
     /// </summary>
     public IList<float> ReadLoggerRegisterLog(int registerNumber, int startIndex = 0, int count = 5000)
     {
-        return _transporter.ReadLoggerRegisterLog(registerNumber, startIndex, count);
+        return _transporter.ReadLoggerRegisterLog(registerNumber, startIndex, startIndex + count);
     }
 
     public float ReadMiscellaneousFeaturesMirrorLedIntensity()
