@@ -5,16 +5,15 @@ using MrEModuleSdk.Devices.Errors;
 using MrEModuleSdk.Devices.Mre2;
 using MrEModuleSdk.Devices.Mre3;
 using MrEModuleSdk.Devices.Mre3Ois;
-using MrEModuleSdk.Devices.Mre3Ois.Properties;
 using MrEModuleSdk.Devices.Registers;
 using MrEModuleSdk.Device;
 using MrEModuleSdk.Devices.Errors;
 using MrEModuleSdk.Devices.Mre2;
 using MrEModuleSdk.Devices.Mre3;
-using MrEModuleSdk.Devices.Mre3Ois.Properties;
 using MrEModuleSdk.Devices.Registers;
 using MrEModuleSdk.Dto;
 using MrEModuleSdk.Utils;
+using OptoProductModuleApi;
 using OptoProductModuleApi.Device;
 using OptoProductModuleApi.Dtos;
 using System;
@@ -1213,10 +1212,11 @@ public class Mre3OisDeviceController : AbstractDeviceController<IMre3OisTranspor
 
     /// <summary>
     /// With the defaults, up to 5000 samples are read starting at index 0. A caller wanting a
-    /// longer log must page through it using startIndex.
+    /// longer log must page through it using startIndex. The transporter takes an end index, so
+    /// the count is passed as startIndex + count.
     /// </summary>
     public IList<float> ReadLoggerRegisterLog(int registerNumber, int startIndex = 0, int count = 5000) =>
-        _transporter.ReadLoggerRegisterLog(registerNumber, startIndex, count);
+        _transporter.ReadLoggerRegisterLog(registerNumber, startIndex, startIndex + count);
 
     public float ReadLinearOutputStageActualCurrent(EAxis axis) => _transporter.ReadLinearOutputStageActualCurrent(axis);
 

@@ -336,7 +336,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
             return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorFrequency(axis);
         }
 
-        float IOffsetAndScale.ReadOffset(EAxis axis)
+        float ISignalGenerator.ReadOffset(EAxis axis)
         {
             return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorOffset(axis);
         }
@@ -376,7 +376,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
             ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorFrequency(axis, value);
         }
 
-        void IOffsetAndScale.WriteOffset(EAxis axis, float offset)
+        void ISignalGenerator.WriteOffset(EAxis axis, float offset)
         {
             ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorOffset(axis, offset);
         }
@@ -514,7 +514,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         /// <summary>
         /// The public offset and scale members reach the input conditioning stage registers. They
-        /// are the methods that serve callers going through the class.
+        /// are the methods that serve callers going through the class or IOffsetAndScale.
         /// </summary>
         public void WriteOffset(EAxis axis, float offset)
         {
@@ -528,7 +528,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         /// <summary>
         /// Input conditioning offset, paired with WriteOffset above. It is separate from the
-        /// explicit IOffsetAndScale offset members.
+        /// explicit ISignalGenerator offset members.
         /// </summary>
         public float ReadOffset(EAxis axis)
         {
@@ -629,7 +629,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         bool ISignalGenerator.IsRunning(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorRunning(axis);
+            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorRunning(axis);
         }
 
         void IArbitraryVector.SetUnitType(EAxis axis, EUnitType unit)

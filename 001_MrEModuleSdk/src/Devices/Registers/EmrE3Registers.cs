@@ -68,7 +68,7 @@ public enum EmrE3Registers
     Negativecurrentlimitchan1 = 0x201D,
     [System.ComponentModel.Description("int")]
     DeviceI2cClockFrequency = 0x2022,
-    [System.ComponentModel.Description("int")]
+    [System.ComponentModel.Description("float")]
     DeviceEepromLock = 0x2100,
     [System.ComponentModel.Description("int")]
     DeviceEepromVersion = 0x2101,
@@ -189,7 +189,7 @@ public enum EmrE3Registers
     ResetFirmware = 0x2500,
     [System.ComponentModel.Description("int")]
     FrontEndPowerState = 0x2501,
-    [System.ComponentModel.Description("boolean")]
+    [System.ComponentModel.Description("float")]
     FrontEndVoltage = 0x2502,
     [System.ComponentModel.Description("int")]
     OutputStagePWMFrequency = 0x2503,
