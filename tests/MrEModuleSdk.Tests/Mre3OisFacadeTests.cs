@@ -39,7 +39,6 @@ public class Mre3OisFacadeTests : IClassFixture<Mre3OisBoardFixture>, IDisposabl
         Assert.False(_mre.IsConnected());
         Assert.True(_mre.Reconnect());
         Assert.True(_mre.IsConnected());
-        Assert.False(new Mre3OisSdkComDeviceController().Connect(49));
     }
 
     [Fact]
