@@ -7,6 +7,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Mre2Example;
 using MrEModuleSdk.Devices.Mre2;
+using MrEModuleSdk.Devices.Mre3;
+using MrEModuleSdk.Devices.Mre3Ois;
 using MrEModuleSdk.Dto;
 using MrEModuleSdk.Utils;
 using Xunit;
@@ -38,7 +40,7 @@ public class ComJobTests(ComBoardFixture board) : IClassFixture<ComBoardFixture>
     }
 
     [Fact]
-    public void DevelopmentModeKeepsWhatIsWrittenWithoutABoard()
+    public void DevelopmentModeKeepsWhatIsWrittenWithoutABoardOnEachBoardType()
     {
         MrEModuleSdkConstants.IsDevelopment = true;
         try
@@ -46,6 +48,14 @@ public class ComJobTests(ComBoardFixture board) : IClassFixture<ComBoardFixture>
             var mrE = new MrE2SdkComDeviceController();
             mrE.SignalGenerator.WriteFrequency(EAxis.Y, 12.5f);
             Assert.Equal(12.5f, mrE.SignalGenerator.ReadFrequency(EAxis.Y));
+
+            var mrE3 = new MrE3SdkComDeviceController();
+            mrE3.SignalGenerator.WriteFrequency(EAxis.X, 7.5f);
+            Assert.Equal(7.5f, mrE3.SignalGenerator.ReadFrequency(EAxis.X));
+
+            var mrE3Ois = new Mre3OisSdkComDeviceController();
+            mrE3Ois.SignalGenerator.WriteAmplitude(EAxis.X, 0.25f);
+            Assert.Equal(0.25f, mrE3Ois.SignalGenerator.ReadAmplitude(EAxis.X));
         }
         finally
         {
