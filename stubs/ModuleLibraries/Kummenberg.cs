@@ -33,16 +33,17 @@ namespace GeneralModuleCore.Device.Kummenberg
         private readonly object _lock = new();
         private SerialPort? _serialPort;
         private KummenbergBoard? _board;
+        private bool _boardOpen;
 
-        internal bool IsOpen => _board != null || _serialPort is { IsOpen: true };
+        internal bool IsOpen => _boardOpen || _serialPort is { IsOpen: true };
 
-        internal void UseBoard(KummenbergBoard board) => _board = board;
+        internal void UseBoard(KummenbergBoard board) => (_board, _boardOpen) = (board, true);
 
         internal bool Open(string portName)
         {
             lock (_lock)
             {
-                if (_board != null) return true;
+                if (_board != null) return _boardOpen = true;
                 Close();
                 var serialPort = new SerialPort(portName, 115200) { ReadTimeout = DefaultTimeout, WriteTimeout = DefaultTimeout };
                 try
@@ -65,6 +66,7 @@ namespace GeneralModuleCore.Device.Kummenberg
             {
                 _serialPort?.Dispose();
                 _serialPort = null;
+                _boardOpen = false;
             }
         }
 
@@ -91,7 +93,7 @@ namespace GeneralModuleCore.Device.Kummenberg
         {
             lock (_lock)
             {
-                if (_board != null) return _board.Handle(message);
+                if (_board != null) return _boardOpen ? _board.Handle(message) : null;
                 if (_serialPort is not { IsOpen: true } port) return null;
                 try
                 {

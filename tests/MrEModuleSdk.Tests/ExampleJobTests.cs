@@ -56,6 +56,23 @@ public class ComJobTests(ComBoardFixture board) : IClassFixture<ComBoardFixture>
             var mrE3Ois = new Mre3OisSdkComDeviceController();
             mrE3Ois.SignalGenerator.WriteAmplitude(EAxis.X, 0.25f);
             Assert.Equal(0.25f, mrE3Ois.SignalGenerator.ReadAmplitude(EAxis.X));
+
+            foreach (var (connect, disconnect, isConnected, reconnect) in new (Func<int, bool>, Action<bool>, Func<bool>, Func<bool>)[]
+                     {
+                         (mrE.Connect, mrE.Disconnect, mrE.IsConnected, mrE.Reconnect),
+                         (mrE3.Connect, mrE3.Disconnect, mrE3.IsConnected, mrE3.Reconnect),
+                         (mrE3Ois.Connect, mrE3Ois.Disconnect, mrE3Ois.IsConnected, mrE3Ois.Reconnect)
+                     })
+            {
+                Assert.True(connect(61));
+                disconnect(true);
+                Assert.False(isConnected());
+                Assert.True(reconnect());
+                disconnect(true);
+                Assert.True(connect(62));
+            }
+            Assert.Equal((12.5f, 7.5f, 0.25f), (mrE.SignalGenerator.ReadFrequency(EAxis.Y),
+                mrE3.SignalGenerator.ReadFrequency(EAxis.X), mrE3Ois.SignalGenerator.ReadAmplitude(EAxis.X)));
         }
         finally
         {

@@ -399,6 +399,7 @@ public class MrE2FacadeJobTests(MrE2BoardFixture board) : MrE2FacadeTestBase(boa
         Set((ControlModeStageAnglePidDesiredSetPointY, 38f));
         Assert.Equal((true, true, GainSchedulingVariable.OpticalFeedbackCurrent),
             (angle.IsGainScheduling(EAxis.Y), angle.ReadDerivativeTermFilterEnabled(EAxis.Y), angle.ReadGainSchedulingVariable(EAxis.Y)));
+        Assert.Equal((2, 1), (Reg<int>(ControlModeStageOfPidGainSchedulingVariableX), Reg<int>(ControlModeStageAnglePidGainSchedulingVariableY)));
         Assert.Equal(Enumerable.Range(21, 18).Select(i => (float)i),
         [
             angle.ReadPGain(EAxis.Y), angle.ReadIGain(EAxis.Y), angle.ReadDGain(EAxis.Y),

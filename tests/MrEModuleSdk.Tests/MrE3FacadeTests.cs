@@ -344,6 +344,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
             (generator.ReadUnitType(EAxis.X), generator.ReadShape(EAxis.X), generator.ReadFrequency(EAxis.X),
                 generator.ReadAmplitude(EAxis.Y), generator.ReadCycles(EAxis.X), generator.ReadDutyCycles(EAxis.Y),
                 generator.ReadExternalTrigger(EAxis.Y)));
+        Assert.Equal(2, BitConverter.ToInt32(_mrE.GetValue((int)EmrE3Registers.InputStageSignalGeneratorExternalTriggerY)));
         Assert.Equal(45f, generator.ReadPhaseDelay(EAxis.X), 1e-4f);
         Assert.Equal(MathF.PI / 4, Float((int)EmrE3Registers.InputStageSignalGeneratorPhaseDelayX), 1e-6f);
     }

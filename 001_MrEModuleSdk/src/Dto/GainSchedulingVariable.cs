@@ -6,6 +6,6 @@ namespace MrEModuleSdk.Dto;
 public enum GainSchedulingVariable
 {
     OpticalFeedbackDesired = 0,
-    OpticalFeedbackCurrent = 0,
-    OpticalFeedbackError = 0
+    OpticalFeedbackCurrent = 1,
+    OpticalFeedbackError = 2
 }

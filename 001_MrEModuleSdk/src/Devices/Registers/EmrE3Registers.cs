@@ -508,8 +508,7 @@ public enum EmrE3Registers
     [System.ComponentModel.Description("float")]
     InputStageSignalGeneratorInstantaneousPhaseX = 0x6010,
     /// <summary>
-    /// The Y signal generator mirrors X offset for offset. The tags match too, except that
-    /// ExternalTriggerY at 0x6109 is tagged "float" where ExternalTriggerX at 0x6009 is "int".
+    /// The Y signal generator mirrors X offset for offset. The tags match too.
     /// </summary>
     [System.ComponentModel.Description("int")]
     InputStageSignalGeneratorWaveformUnitY = 0x6100,
@@ -529,7 +528,7 @@ public enum EmrE3Registers
     InputStageSignalGeneratorCyclesY = 0x6107,
     [System.ComponentModel.Description("float")]
     InputStageSignalGeneratorDutyCycleY = 0x6108,
-    [System.ComponentModel.Description("float")]
+    [System.ComponentModel.Description("int")]
     InputStageSignalGeneratorExternalTriggerY = 0x6109,
     [System.ComponentModel.Description("float")]
     InputStageSignalGeneratorOutputY = 0x610A,
