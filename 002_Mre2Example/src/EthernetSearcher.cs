@@ -59,7 +59,8 @@ namespace Mre2Example
             catch (Exception)
             {
                 // Any setup failure, such as the port already being bound, yields an empty list
-                // rather than an exception.
+                // rather than an exception, and releases the listener.
+                udpClient.Dispose();
                 return new List<EthernetDevice>();
             }
         }

@@ -314,11 +314,11 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
     }
 
     [Fact]
-    public void StaticValueWritesChannel2ButItsReadThrows()
+    public void StaticValueWritesAndReadsChannel2()
     {
         _mrE.StaticValue.WriteCurrent(EChannel.Channel2, 0.125f);
         Assert.Equal(0.125f, Float((int)EmrE3Registers.InputStageStaticInputCurrentChannel2));
-        Assert.Throws<NotFiniteNumberException>(() => _mrE.StaticValue.ReadCurrent(EChannel.Channel2));
+        Assert.Equal(0.125f, _mrE.StaticValue.ReadCurrent(EChannel.Channel2));
     }
 
     [Fact]

@@ -1824,13 +1824,19 @@ namespace MrEModuleSdk.Devices.Mre2
 
         /// <summary>
         /// The write sits between unlock and lock, so the board EEPROM is left locked again once
-        /// the value is stored.
+        /// the value is stored, or once the write fails.
         /// </summary>
         public void SetBoardEepromValue(int registerId, ValueType value)
         {
             UnlockBoardEepromWriting();
-            SetRegisterValue(registerId, value);
-            LockBoardEepromWriting();
+            try
+            {
+                SetRegisterValue(registerId, value);
+            }
+            finally
+            {
+                LockBoardEepromWriting();
+            }
         }
 
         // explicit interface implementation - removes the ambiguity

@@ -460,14 +460,16 @@ namespace MrEModuleSdk.Devices.Mre3
         /// <returns>returns value 'current' parameter from the static input.</returns>
         public float ReadInputSignalCurrent(EChannel channel)
         {
-            // Only channels 0 and 1 can be read here; the channel 2 register written by the other
-            // overload has no read path, and any other channel throws.
+            // Channels 0, 1 and 2 read the registers that the write overload sets; any other
+            // channel throws.
             switch (channel)
             {
                 case EChannel.Channel0:
                     return GetSingleRegisterValueFloat(Registers.EmrE3Registers.InputStageStaticInputCurrentX);
                 case EChannel.Channel1:
                     return GetSingleRegisterValueFloat(Registers.EmrE3Registers.InputStageStaticInputCurrentY);
+                case EChannel.Channel2:
+                    return GetSingleRegisterValueFloat(Registers.EmrE3Registers.InputStageStaticInputCurrentChannel2);
                 default:
                     throw new NotFiniteNumberException();
             }
@@ -3663,8 +3665,12 @@ namespace MrEModuleSdk.Devices.Mre3
             while (i < index + count)
             {
                 // The last piece is cut to what remains so the result holds exactly count bytes
-                // when every read succeeds.
+                // when every read succeeds; a failed read gives null.
                 var val = GetVectorBytes(registerId, i, Math.Min(32, index + count - i));
+                if (val == null)
+                {
+                    return null;
+                }
 
                 result.AddRange(val);
                 
@@ -3778,13 +3784,20 @@ namespace MrEModuleSdk.Devices.Mre3
                 {
                     Thread.Sleep(100);
                     UnlockBoardEepromWriting();
-                    // A third failure is not caught: the exception leaves the method and the lock
-                    // call below is never reached.
-                    SetRegisterValue(registerId, value);
+                    try
+                    {
+                        SetRegisterValue(registerId, value);
+                    }
+                    catch
+                    {
+                        // A third failure locks the EEPROM again before the exception leaves the
+                        // method.
+                        LockBoardEepromWriting();
+                        throw;
+                    }
                 }
             }
 
-            // Reached only when one of the three attempts succeeds.
             LockBoardEepromWriting();
         }
         
