@@ -125,7 +125,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         public string GetProductSerialNumber()
         {
-            return ((IMrEDeviceController)_controller).GetProductSerialNumber();
+            return _controller.GetProductSerialNumber();
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public byte[] GetBytes(int index, int length)
         {
-            return ((IMrEDeviceController)_controller).GetMirrorEepromBytes(index, length);
+            return _controller.GetMirrorEepromBytes(index, length);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         byte[] IBoardEEPROM.GetBytes(int index, int length)
         {
-            return ((IMrEDeviceController)_controller).GetBoardEepromBytes(index, length);
+            return _controller.GetBoardEepromBytes(index, length);
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void SetBytes(int index, byte[] bytes)
         {
-            ((IMrEDeviceController)_controller).SetMirrorEepromBytes(index, bytes);
+            _controller.SetMirrorEepromBytes(index, bytes);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         void IBoardEEPROM.SetBytes(int index, byte[] bytes)
         {
-            ((IMrEDeviceController)_controller).SetBoardEepromBytes(index, bytes);
+            _controller.SetBoardEepromBytes(index, bytes);
         }
 
         /// <summary>
@@ -177,42 +177,42 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         public int GetBoardFirmwareId()
         {
-            return ((IMrEDeviceController)_controller).GetBoardFirmwareId();
+            return _controller.GetBoardFirmwareId();
         }
 
         public int GetBoardFirmwareBranch()
         {
-            return ((IMrEDeviceController)_controller).GetBoardFirmwareBranch();
+            return _controller.GetBoardFirmwareBranch();
         }
 
         public char GetBoardFirmwareType()
         {
-            return ((IMrEDeviceController)_controller).GetBoardFirmwareType();
+            return _controller.GetBoardFirmwareType();
         }
 
         public int GetBoardFirmwareMajorVersion()
         {
-            return ((IMrEDeviceController)_controller).GetBoardFirmwareMajorVersion();
+            return _controller.GetBoardFirmwareMajorVersion();
         }
 
         public int GetBoardFirmwareMinorVersion()
         {
-            return ((IMrEDeviceController)_controller).GetBoardFirmwareMinorVersion();
+            return _controller.GetBoardFirmwareMinorVersion();
         }
 
         public int GetBoardFirmwareRevisionVersion()
         {
-            return ((IMrEDeviceController)_controller).GetBoardFirmwareRevisionVersion();
+            return _controller.GetBoardFirmwareRevisionVersion();
         }
 
         public int GetBoardFirmwareBuildVersion()
         {
-            return ((IMrEDeviceController)_controller).GetBoardFirmwareBuildVersion();
+            return _controller.GetBoardFirmwareBuildVersion();
         }
 
         public string GetFirmwareSerialNumber()
         {
-            return ((IMrEDeviceController)_controller).GetFirmwareSerialNumber();
+            return _controller.GetFirmwareSerialNumber();
         }
 
         /// <summary>
@@ -226,47 +226,45 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         public int GetEepromVersion()
         {
-            return ((IMrEDeviceController)_controller).GetEepromVersion();
+            return _controller.GetEepromVersion();
         }
 
         public int GetEepromSubVersion()
         {
-            return ((IMrEDeviceController)_controller).GetEepromSubVersion();
+            return _controller.GetEepromSubVersion();
         }
 
         public int GetPartConfiguration()
         {
-            return ((IMrEDeviceController)_controller).GetPartConfiguration();
+            return _controller.GetPartConfiguration();
         }
 
         public int GetPartConfigurationVersion()
         {
-            return ((IMrEDeviceController)_controller).GetPartConfigurationVersion();
+            return _controller.GetPartConfigurationVersion();
         }
 
         public int GetMaxPositiveCurrent()
         {
-            return ((IMrEDeviceController)_controller).GetMaxPositiveCurrent();
+            return _controller.GetMaxPositiveCurrent();
         }
 
         public int GetMaxNegativeCurrent()
         {
-            return ((IMrEDeviceController)_controller).GetMaxNegativeCurrent();
+            return _controller.GetMaxNegativeCurrent();
         }
 
         /// <summary>
-        /// The axis overload goes through the IMrEDeviceController view of the controller, while
-        /// the channel overload below calls the OIS controller interface directly. The two address
-        /// the current by different selectors.
+        /// The axis overload and the channel overload below address the current by different
+        /// selectors.
         /// </summary>
         public void WriteCurrent(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalCurrent(axis, value);
+            _controller.WriteInputSignalCurrent(axis, value);
         }
 
         /// <summary>
-        /// Channel-based current write, taken from the OIS controller interface without the cast
-        /// used by the axis overload.
+        /// Channel-based current write, taken from the OIS controller interface.
         /// </summary>
         public void WriteCurrent(EChannel channel, float value)
         {
@@ -275,37 +273,37 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         public void WriteOpticalFeedback(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalOpticalFeedback(axis, value);
+            _controller.WriteInputSignalOpticalFeedback(axis, value);
         }
 
         public EUnitType ReadActiveStaticInputType(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalActiveStaticInputType(axis);
+            return _controller.ReadInputSignalActiveStaticInputType(axis);
         }
 
         public void WriteAngle(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalAngle(axis, value);
+            _controller.WriteInputSignalAngle(axis, value);
         }
 
         void IArbitraryVector.SetVectorValues(EAxis axis, float[] values)
         {
-            ((IMrEDeviceController)_controller).WriteArbitraryVectorValues(axis, values);
+            _controller.WriteArbitraryVectorValues(axis, values);
         }
 
         public ushort ReadAdcRawValue(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalAnalogInputAdcRawValue(axis);
+            return _controller.ReadInputSignalAnalogInputAdcRawValue(axis);
         }
 
         public EUnitType ReadActiveInputType(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalAnalogInputActiveInputType(axis);
+            return _controller.ReadInputSignalAnalogInputActiveInputType(axis);
         }
 
         public float ReadCurrent(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalCurrent(axis);
+            return _controller.ReadInputSignalCurrent(axis);
         }
 
         /// <summary>
@@ -318,72 +316,72 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         public float ReadAngle(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalAngle(axis);
+            return _controller.ReadInputSignalAngle(axis);
         }
 
         public float ReadOpticalFeedback(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalOpticalFeedback(axis);
+            return _controller.ReadInputSignalOpticalFeedback(axis);
         }
 
         public float ReadAmplitude(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorAmplitude(axis);
+            return _controller.ReadInputSignalSignalGeneratorAmplitude(axis);
         }
 
         public float ReadFrequency(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorFrequency(axis);
+            return _controller.ReadInputSignalSignalGeneratorFrequency(axis);
         }
 
         float ISignalGenerator.ReadOffset(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorOffset(axis);
+            return _controller.ReadInputSignalSignalGeneratorOffset(axis);
         }
 
         public float ReadPhaseDelay(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorPhaseDelay(axis);
+            return _controller.ReadInputSignalSignalGeneratorPhaseDelay(axis);
         }
 
         public EWaveformShape ReadShape(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorShape(axis);
+            return _controller.ReadInputSignalSignalGeneratorShape(axis);
         }
 
         void ISignalGenerator.SwitchRunning(EAxis axis, bool enable)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorRunning(axis, enable);
+            _controller.WriteInputSignalSignalGeneratorRunning(axis, enable);
         }
 
         bool IArbitraryVector.IsRunning(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorRunning(axis);
+            return _controller.ReadInputSignalArbitraryVectorRunning(axis);
         }
 
         public void WriteShape(EAxis axis, EWaveformShape shape)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorShape(axis, shape);
+            _controller.WriteInputSignalSignalGeneratorShape(axis, shape);
         }
 
         public void WriteAmplitude(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorAmplitude(axis, value);
+            _controller.WriteInputSignalSignalGeneratorAmplitude(axis, value);
         }
 
         public void WriteFrequency(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorFrequency(axis, value);
+            _controller.WriteInputSignalSignalGeneratorFrequency(axis, value);
         }
 
         void ISignalGenerator.WriteOffset(EAxis axis, float offset)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorOffset(axis, offset);
+            _controller.WriteInputSignalSignalGeneratorOffset(axis, offset);
         }
 
         public void WritePhaseDelay(EAxis axis, float phaseDelay)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorPhaseDelay(axis, phaseDelay);
+            _controller.WriteInputSignalSignalGeneratorPhaseDelay(axis, phaseDelay);
         }
 
         int IArbitraryVector.GetCycles(EAxis axis)
@@ -398,12 +396,12 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         EExternalTriggerType IArbitraryVector.GetExternalTrigger(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorExternalTrigger(axis);
+            return _controller.ReadInputSignalArbitraryVectorExternalTrigger(axis);
         }
 
         void IArbitraryVector.SetExternalTrigger(EAxis axis, EExternalTriggerType triggerType)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalArbitraryVectorExternalTrigger(axis, triggerType);
+            _controller.WriteInputSignalArbitraryVectorExternalTrigger(axis, triggerType);
         }
 
         void IArbitraryVector.SetExternalTriggerGpio(EAxis axis, EExternalTriggerGpiox gpio)
@@ -418,7 +416,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         public float ReadDutyCycles(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorDutyCycles(axis);
+            return _controller.ReadInputSignalSignalGeneratorDutyCycles(axis);
         }
 
         float IMrE3SignalGenerator.ReadOutput(EAxis axis)
@@ -438,12 +436,12 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         EExternalTriggerGpiox IMrE3SignalGenerator.ReadExternalTriggerGpio(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorExternalTriggerGpiox(axis);
+            return _controller.ReadInputSignalSignalGeneratorExternalTriggerGpiox(axis);
         }
 
         void IMrE3SignalGenerator.WriteExternalTriggerGpio(EAxis axis, EExternalTriggerGpiox gpio)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorExternalTriggerGpiox(axis, gpio);
+            _controller.WriteInputSignalSignalGeneratorExternalTriggerGpiox(axis, gpio);
         }
 
         float IMrE3SignalGenerator.ReadOutputTriggerTimeShift(EAxis axis)
@@ -483,12 +481,12 @@ namespace MrEModuleSdk.Devices.Mre3Ois
 
         public void WriteDutyCycles(EAxis axis, float dutyCycles)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorDutyCycles(axis, dutyCycles);
+            _controller.WriteInputSignalSignalGeneratorDutyCycles(axis, dutyCycles);
         }
 
         void ISignalGenerator.WriteUnitType(EAxis axis, EUnitType unit)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorUnit(axis, unit);
+            _controller.WriteInputSignalSignalGeneratorUnit(axis, unit);
         }
 
         /// <summary>
@@ -498,18 +496,18 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         float[] IArbitraryVector.GetVectorValues(EAxis axis)
         {
-            IList<float> list = ((IMrEDeviceController)_controller).ReadArbitraryVectorValues(axis);
-            float[] array = new float[list.Count];
-            for (int i = 0; i < list.Count; i++)
+            IList<float> values = _controller.ReadArbitraryVectorValues(axis);
+            float[] result = new float[values.Count];
+            for (int i = 0; i < values.Count; i++)
             {
-                array[i] = list[i];
+                result[i] = values[i];
             }
-            return array;
+            return result;
         }
 
         EUnitType ISignalGenerator.ReadUnitType(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorUnit(axis);
+            return _controller.ReadInputSignalSignalGeneratorUnit(axis);
         }
 
         /// <summary>
@@ -518,12 +516,12 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void WriteOffset(EAxis axis, float offset)
         {
-            ((IMrEDeviceController)_controller).WriteInputConditioningOffsetAndScaleOffset(axis, offset);
+            _controller.WriteInputConditioningOffsetAndScaleOffset(axis, offset);
         }
 
         public void WriteScale(EAxis axis, float scale)
         {
-            ((IMrEDeviceController)_controller).WriteInputConditioningOffsetAndScaleScale(axis, scale);
+            _controller.WriteInputConditioningOffsetAndScaleScale(axis, scale);
         }
 
         /// <summary>
@@ -532,12 +530,12 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public float ReadOffset(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputConditioningOffsetAndScaleOffset(axis);
+            return _controller.ReadInputConditioningOffsetAndScaleOffset(axis);
         }
 
         public float ReadScale(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputConditioningOffsetAndScaleScale(axis);
+            return _controller.ReadInputConditioningOffsetAndScaleScale(axis);
         }
 
         /// <summary>
@@ -547,7 +545,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void ChangeActiveSystem(EAxis axis, EmrEInputStageSystems inputStageSystem)
         {
-            ((IMrEDeviceController)_controller).ChangeActiveInputStageSystem(axis, inputStageSystem);
+            _controller.ChangeActiveInputStageSystem(axis, inputStageSystem);
         }
 
         /// <summary>
@@ -556,7 +554,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public EmrEInputStageSystems ReadActiveSystem(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadActiveInputStageSystem(axis);
+            return _controller.ReadActiveInputStageSystem(axis);
         }
 
         /// <summary>
@@ -565,27 +563,27 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void ChangeActiveSystem(EMrEControlModeSystems mrE2ControlModeSystem, EAxis axis)
         {
-            ((IMrEDeviceController)_controller).ChangeActiveControlModeStageSystem(mrE2ControlModeSystem, axis);
+            _controller.ChangeActiveControlModeStageSystem(mrE2ControlModeSystem, axis);
         }
 
         public void WriteSignalGeneratorValues(SignalGeneratorValuesDto singleAxis, EAxis axis)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGenerator(singleAxis, axis);
+            _controller.WriteInputSignalSignalGenerator(singleAxis, axis);
         }
 
         public SignalGeneratorValuesDto ReadSignalGeneratorValues(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGenerator(axis);
+            return _controller.ReadInputSignalSignalGenerator(axis);
         }
 
         void IArbitraryVector.SwitchArbitraryVector(EAxis axis, bool running)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalArbitraryVectorRunning(axis, running);
+            _controller.WriteInputSignalArbitraryVectorRunning(axis, running);
         }
 
         public float GetSampleRate(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorSampleRate(axis);
+            return _controller.ReadInputSignalArbitraryVectorSampleRate(axis);
         }
 
         /// <summary>
@@ -594,72 +592,72 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void SetSampleRate(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalArbitraryVectorSampleRate(axis, value);
+            _controller.WriteInputSignalArbitraryVectorSampleRate(axis, value);
         }
 
         public float GetMinimumSamplingRate(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorMinimumSamplingRate(axis);
+            return _controller.ReadInputSignalArbitraryVectorMinimumSamplingRate(axis);
         }
 
         public float GetMaximumSamplingRate(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorMaximumSamplingRate(axis);
+            return _controller.ReadInputSignalArbitraryVectorMaximumSamplingRate(axis);
         }
 
         int ISignalGenerator.ReadCycles(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorCycles(axis);
+            return _controller.ReadInputSignalSignalGeneratorCycles(axis);
         }
 
         void ISignalGenerator.WriteCycles(EAxis axis, int cycles)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorCycles(axis, cycles);
+            _controller.WriteInputSignalSignalGeneratorCycles(axis, cycles);
         }
 
         EExternalTriggerType ISignalGenerator.ReadExternalTrigger(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorExternalTrigger(axis);
+            return _controller.ReadInputSignalSignalGeneratorExternalTrigger(axis);
         }
 
         public void WriteExternalTrigger(EAxis axis, EExternalTriggerType trigger)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalSignalGeneratorExternalTrigger(axis, trigger);
+            _controller.WriteInputSignalSignalGeneratorExternalTrigger(axis, trigger);
         }
 
         bool ISignalGenerator.IsRunning(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalSignalGeneratorRunning(axis);
+            return _controller.ReadInputSignalSignalGeneratorRunning(axis);
         }
 
         void IArbitraryVector.SetUnitType(EAxis axis, EUnitType unit)
         {
-            ((IMrEDeviceController)_controller).WriteInputSignalArbitraryVectorUnit(axis, unit);
+            _controller.WriteInputSignalArbitraryVectorUnit(axis, unit);
         }
 
         EUnitType IArbitraryVector.GetUnitType(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadInputSignalArbitraryVectorUnit(axis);
+            return _controller.ReadInputSignalArbitraryVectorUnit(axis);
         }
 
         public float ReadCurrentLimit(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadLinearOutputStageCurrentLimit(axis);
+            return _controller.ReadLinearOutputStageCurrentLimit(axis);
         }
 
         public void WriteCurrentLimit(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteLinearOutputStageCurrentLimit(axis, value);
+            _controller.WriteLinearOutputStageCurrentLimit(axis, value);
         }
 
         public int ReadChannelNumber(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadLinearOutputStageChannelNumber(axis);
+            return _controller.ReadLinearOutputStageChannelNumber(axis);
         }
 
         public float ReadActualCurrent(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadLinearOutputStageActualCurrent(axis);
+            return _controller.ReadLinearOutputStageActualCurrent(axis);
         }
 
         /// <summary>
@@ -668,17 +666,17 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void LoadSnapshot(int snapshotNumber)
         {
-            ((IMrEDeviceController)_controller).LoadSnapshot(snapshotNumber);
+            _controller.LoadSnapshot(snapshotNumber);
         }
 
         public void SaveSnapshot(int snapshotNumber)
         {
-            ((IMrEDeviceController)_controller).SaveSnapshot(snapshotNumber);
+            _controller.SaveSnapshot(snapshotNumber);
         }
 
         public int ReadNumberOfAvailableSnapshots()
         {
-            return ((IMrEDeviceController)_controller).ReadNumberOfAvailableSnapshots();
+            return _controller.ReadNumberOfAvailableSnapshots();
         }
 
         /// <summary>
@@ -687,12 +685,12 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void LockMirrorEepromWriting()
         {
-            ((IMrEDeviceController)_controller).LockMirrorEepromWriting();
+            _controller.LockMirrorEepromWriting();
         }
 
         public void UnlockMirrorEepromWriting()
         {
-            ((IMrEDeviceController)_controller).UnlockMirrorEepromWriting();
+            _controller.UnlockMirrorEepromWriting();
         }
 
         /// <summary>
@@ -701,17 +699,17 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void LockWriting()
         {
-            ((IMrEDeviceController)_controller).LockBoardEepromWriting();
+            _controller.LockBoardEepromWriting();
         }
 
         public void UnlockWriting()
         {
-            ((IMrEDeviceController)_controller).UnlockBoardEepromWriting();
+            _controller.UnlockBoardEepromWriting();
         }
 
         public int ReadStartupSnapshotNumber()
         {
-            return ((IMrEDeviceController)_controller).ReadStartupSnapshotNumber();
+            return _controller.ReadStartupSnapshotNumber();
         }
 
         /// <summary>
@@ -720,7 +718,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void WriteStartupSnapshotNumber(int snapshotNumber)
         {
-            ((IMrEDeviceController)_controller).WriteStartupSnapshotNumber(snapshotNumber);
+            _controller.WriteStartupSnapshotNumber(snapshotNumber);
         }
 
         /// <summary>
@@ -729,57 +727,57 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public int ReadErrorSystemId()
         {
-            return ((IMrEDeviceController)_controller).ReadSnapshotManagerErrorSystemId();
+            return _controller.ReadSnapshotManagerErrorSystemId();
         }
 
         public int ReadErrorRegisterId()
         {
-            return ((IMrEDeviceController)_controller).ReadSnapshotManagerErrorRegisterId();
+            return _controller.ReadSnapshotManagerErrorRegisterId();
         }
 
         public int ReadErrorValue()
         {
-            return ((IMrEDeviceController)_controller).ReadSnapshotManagerErrorValue();
+            return _controller.ReadSnapshotManagerErrorValue();
         }
 
         public void ReparseMirrorEeprom()
         {
-            ((IMrEDeviceController)_controller).ReparseMirrorEeprom();
+            _controller.ReparseMirrorEeprom();
         }
 
         public float ReadAverageLimitPeriod(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadLinearOutputStageAverageLimitPeriod(axis);
+            return _controller.ReadLinearOutputStageAverageLimitPeriod(axis);
         }
 
         public void WriteAverageLimitPeriod(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteLinearOutputStageAverageLimitPeriod(axis, value);
+            _controller.WriteLinearOutputStageAverageLimitPeriod(axis, value);
         }
 
         public float ReadAverageLimitSum(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadLinearOutputStageAverageLimitSum(axis);
+            return _controller.ReadLinearOutputStageAverageLimitSum(axis);
         }
 
         public void WriteAverageLimitSum(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteLinearOutputStageAverageLimitSum(axis, value);
+            _controller.WriteLinearOutputStageAverageLimitSum(axis, value);
         }
 
         public float ReadCooldownPeriod(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadLinearOutputStageCooldownPeriod(axis);
+            return _controller.ReadLinearOutputStageCooldownPeriod(axis);
         }
 
         public void WriteCooldownPeriod(EAxis axis, float value)
         {
-            ((IMrEDeviceController)_controller).WriteLinearOutputStageCooldownPeriod(axis, value);
+            _controller.WriteLinearOutputStageCooldownPeriod(axis, value);
         }
 
         public float ReadActualOutputOpticalFeedback(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadOfManagerActualOutputOpticalFeedback(axis);
+            return _controller.ReadOfManagerActualOutputOpticalFeedback(axis);
         }
 
         /// <summary>
@@ -788,7 +786,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public int ReadLoggedRegisterAddress(int registerNumber)
         {
-            return ((IMrEDeviceController)_controller).ReadLoggedRegisterAddress(registerNumber);
+            return _controller.ReadLoggedRegisterAddress(registerNumber);
         }
 
         /// <summary>
@@ -797,27 +795,27 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void WriteLoggedRegisterAddress(int registerNumber, ushort registerAddress)
         {
-            ((IMrEDeviceController)_controller).WriteLoggedRegisterAddress(registerNumber, registerAddress);
+            _controller.WriteLoggedRegisterAddress(registerNumber, registerAddress);
         }
 
         public void StartLogger()
         {
-            ((IMrEDeviceController)_controller).StartLogger();
+            _controller.StartLogger();
         }
 
         public void StopLogger()
         {
-            ((IMrEDeviceController)_controller).StopLogger();
+            _controller.StopLogger();
         }
 
         public bool IsLoggerRunning()
         {
-            return ((IMrEDeviceController)_controller).IsLoggerRunning();
+            return _controller.IsLoggerRunning();
         }
 
         public float ReadLoggerSamplingRate()
         {
-            return ((IMrEDeviceController)_controller).ReadLoggerSamplingRate();
+            return _controller.ReadLoggerSamplingRate();
         }
 
         /// <summary>
@@ -826,17 +824,17 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void WriteLoggerSamplingRate(float samplingRate)
         {
-            ((IMrEDeviceController)_controller).WriteLoggerSamplingRate(samplingRate);
+            _controller.WriteLoggerSamplingRate(samplingRate);
         }
 
         public float ReadLoggerMinimumSamplingFrequency()
         {
-            return ((IMrEDeviceController)_controller).ReadLoggerMinimumSamplingFrequency();
+            return _controller.ReadLoggerMinimumSamplingFrequency();
         }
 
         public float ReadLoggerMaximumSamplingFrequency()
         {
-            return ((IMrEDeviceController)_controller).ReadLoggerMaximumSamplingFrequency();
+            return _controller.ReadLoggerMaximumSamplingFrequency();
         }
 
         /// <summary>
@@ -848,28 +846,28 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         {
             // The result is copied into a fresh array, so the caller can keep or change it without
             // affecting any buffer the controller holds.
-            IList<float> list = ((IMrEDeviceController)_controller).ReadLoggerRegisterLog(registerNumber, startIndex, count);
-            float[] array = new float[list.Count];
-            for (int i = 0; i < list.Count; i++)
+            IList<float> values = _controller.ReadLoggerRegisterLog(registerNumber, startIndex, count);
+            float[] result = new float[values.Count];
+            for (int i = 0; i < values.Count; i++)
             {
-                array[i] = list[i];
+                result[i] = values[i];
             }
-            return array;
+            return result;
         }
 
         public byte[] ReadVectorData()
         {
-            return ((IMrEDeviceController)_controller).ReadVectorAdapterVectorData();
+            return _controller.ReadVectorAdapterVectorData();
         }
 
         public void WriteVectorData(byte[] vectorData)
         {
-            ((IMrEDeviceController)_controller).WriteVectorAdapterVectorData(vectorData);
+            _controller.WriteVectorAdapterVectorData(vectorData);
         }
 
         public int ReadVectorAddress()
         {
-            return ((IMrEDeviceController)_controller).ReadVectorAdapterVectorAddress();
+            return _controller.ReadVectorAdapterVectorAddress();
         }
 
         /// <summary>
@@ -878,7 +876,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public void WriteVectorAddress(int vectorAddress)
         {
-            ((IMrEDeviceController)_controller).WriteVectorAddress(vectorAddress);
+            _controller.WriteVectorAddress(vectorAddress);
         }
 
         /// <summary>
@@ -887,32 +885,32 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public uint ReadVectorIndex()
         {
-            return ((IMrEDeviceController)_controller).ReadVectorAdapterVectorIndex();
+            return _controller.ReadVectorAdapterVectorIndex();
         }
 
         public void WriteVectorIndex(uint vectorIndex)
         {
-            ((IMrEDeviceController)_controller).WriteVectorAdapterVectorIndex(vectorIndex);
+            _controller.WriteVectorAdapterVectorIndex(vectorIndex);
         }
 
         public uint ReadDataSize()
         {
-            return ((IMrEDeviceController)_controller).ReadVectorAdapterDataSize();
+            return _controller.ReadVectorAdapterDataSize();
         }
 
         public void WriteDataSize(uint dataSize)
         {
-            ((IMrEDeviceController)_controller).WriteVectorAdapterDataSize(dataSize);
+            _controller.WriteVectorAdapterDataSize(dataSize);
         }
 
         public void WriteVector()
         {
-            ((IMrEDeviceController)_controller).VectorAdapterWriteVector();
+            _controller.VectorAdapterWriteVector();
         }
 
         public void ReadVector()
         {
-            ((IMrEDeviceController)_controller).VectorAdapterReadVector();
+            _controller.VectorAdapterReadVector();
         }
 
         /// <summary>
@@ -921,52 +919,52 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public int ReadErrorFlag()
         {
-            return ((IMrEDeviceController)_controller).ReadVectorAdapterErrorFlag();
+            return _controller.ReadVectorAdapterErrorFlag();
         }
 
         public int ReadSpiReadPointer0Address()
         {
-            return ((IMrEDeviceController)_controller).ReadSpiReadPointer0Address();
+            return _controller.ReadSpiReadPointer0Address();
         }
 
         public void WriteSpiReadPointer0Address(int address)
         {
-            ((IMrEDeviceController)_controller).WriteSpiReadPointer0Address(address);
+            _controller.WriteSpiReadPointer0Address(address);
         }
 
         public int ReadSpiReadPointer1Address()
         {
-            return ((IMrEDeviceController)_controller).ReadSpiReadPointer1Address();
+            return _controller.ReadSpiReadPointer1Address();
         }
 
         public void WriteSpiReadPointer1Address(int address)
         {
-            ((IMrEDeviceController)_controller).WriteSpiReadPointer1Address(address);
+            _controller.WriteSpiReadPointer1Address(address);
         }
 
         public uint ReadSystemTick()
         {
-            return ((IMrEDeviceController)_controller).ReadSpiSystemTick();
+            return _controller.ReadSpiSystemTick();
         }
 
         public int ReadI2CReadPointer0Address()
         {
-            return ((IMrEDeviceController)_controller).ReadI2CReadPointer0Address();
+            return _controller.ReadI2CReadPointer0Address();
         }
 
         public void WriteI2CReadPointer0Address(int address)
         {
-            ((IMrEDeviceController)_controller).WriteI2CReadPointer0Address(address);
+            _controller.WriteI2CReadPointer0Address(address);
         }
 
         public int ReadI2CReadPointer1Address()
         {
-            return ((IMrEDeviceController)_controller).ReadI2CReadPointer1Address();
+            return _controller.ReadI2CReadPointer1Address();
         }
 
         public void WriteI2CReadPointer1Address(int address)
         {
-            ((IMrEDeviceController)_controller).WriteI2CReadPointer1Address(address);
+            _controller.WriteI2CReadPointer1Address(address);
         }
 
         /// <summary>
@@ -975,7 +973,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public uint ReaI2CErrorResponse0()
         {
-            return ((IMrEDeviceController)_controller).ReaI2CErrorResponse0();
+            return _controller.ReaI2CErrorResponse0();
         }
 
         /// <summary>
@@ -984,7 +982,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public uint ReaI2CErrorResponse1()
         {
-            return ((IMrEDeviceController)_controller).ReaI2CErrorResponse1();
+            return _controller.ReaI2CErrorResponse1();
         }
 
         public bool GetFrontEndPowerState()
@@ -1218,7 +1216,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         EMrEControlModeSystems IMre3OisControlModeStage.ReadActiveSystem(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadActiveControlModeStageSystem(axis);
+            return _controller.ReadActiveControlModeStageSystem(axis);
         }
 
         /// <summary>
@@ -1227,42 +1225,42 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public bool IsGainScheduling(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidGainScheduling(axis);
+            return _controller.ReadControlModeAnglePidGainScheduling(axis);
         }
 
         public void SwitchGainScheduling(EAxis axis, bool enabled)
         {
-            ((IMrEDeviceController)_controller).SwitchControlModeAnglePidGainScheduling(axis, enabled);
+            _controller.SwitchControlModeAnglePidGainScheduling(axis, enabled);
         }
 
         public float ReadPGain(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidPGain(axis);
+            return _controller.ReadControlModeAnglePidPGain(axis);
         }
 
         public void WritePGain(EAxis axis, float pGain)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidPGain(axis, pGain);
+            _controller.WriteControlModeAnglePidPGain(axis, pGain);
         }
 
         public float ReadIGain(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidIGain(axis);
+            return _controller.ReadControlModeAnglePidIGain(axis);
         }
 
         public void WriteIGain(EAxis axis, float iGain)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidIGain(axis, iGain);
+            _controller.WriteControlModeAnglePidIGain(axis, iGain);
         }
 
         public float ReadDGain(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidDGain(axis);
+            return _controller.ReadControlModeAnglePidDGain(axis);
         }
 
         public void WriteDGain(EAxis axis, float dGain)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidDGain(axis, dGain);
+            _controller.WriteControlModeAnglePidDGain(axis, dGain);
         }
 
         /// <summary>
@@ -1271,42 +1269,42 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public float ReadMinimumOutput(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidMinimumOutput(axis);
+            return _controller.ReadControlModeAnglePidMinimumOutput(axis);
         }
 
         public void WriteMinimumOutput(EAxis axis, float minimumOutput)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidMinimumOutput(axis, minimumOutput);
+            _controller.WriteControlModeAnglePidMinimumOutput(axis, minimumOutput);
         }
 
         public float ReadMaximumOutput(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidMaximumOutput(axis);
+            return _controller.ReadControlModeAnglePidMaximumOutput(axis);
         }
 
         public void WriteMaximumOutput(EAxis axis, float maximumOutput)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidMaximumOutput(axis, maximumOutput);
+            _controller.WriteControlModeAnglePidMaximumOutput(axis, maximumOutput);
         }
 
         public float ReadMinimumIntegral(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidMinimumIntegral(axis);
+            return _controller.ReadControlModeAnglePidMinimumIntegral(axis);
         }
 
         public void WriteMinimumIntegral(EAxis axis, float minimumIntegral)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidMinimumIntegral(axis, minimumIntegral);
+            _controller.WriteControlModeAnglePidMinimumIntegral(axis, minimumIntegral);
         }
 
         public float ReadMaximumIntegral(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidMaximumIntegral(axis);
+            return _controller.ReadControlModeAnglePidMaximumIntegral(axis);
         }
 
         public void WriteMaximumIntegral(EAxis axis, float maximumIntegral)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidMaximumIntegral(axis, maximumIntegral);
+            _controller.WriteControlModeAnglePidMaximumIntegral(axis, maximumIntegral);
         }
 
         /// <summary>
@@ -1315,22 +1313,22 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public bool ReadDerivativeTermFilterEnabled(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidDerivativeTermFilterEnabled(axis);
+            return _controller.ReadControlModeAnglePidDerivativeTermFilterEnabled(axis);
         }
 
         public void SwitchDerivativeTermFilter(EAxis axis, bool enabled)
         {
-            ((IMrEDeviceController)_controller).SwitchControlModeAnglePidDerivativeTermFilter(axis, enabled);
+            _controller.SwitchControlModeAnglePidDerivativeTermFilter(axis, enabled);
         }
 
         public float ReadCutOffFrequency(EAxis axis)
         {
-            return ((IMrEDeviceController)_controller).ReadControlModeAnglePidCutOffFrequency(axis);
+            return _controller.ReadControlModeAnglePidCutOffFrequency(axis);
         }
 
         public void WriteCutOffFrequency(EAxis axis, float frequency)
         {
-            ((IMrEDeviceController)_controller).WriteControlModeAnglePidCutOffFrequency(axis, frequency);
+            _controller.WriteControlModeAnglePidCutOffFrequency(axis, frequency);
         }
 
         /// <summary>
@@ -1348,7 +1346,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public byte[] GetValue(int registerId)
         {
-            return ((IMrEDeviceController)_controller).GetValue(registerId);
+            return _controller.GetValue(registerId);
         }
 
         /// <summary>
@@ -1358,7 +1356,7 @@ namespace MrEModuleSdk.Devices.Mre3Ois
         /// </summary>
         public bool SetValue(int registerId, System.ValueType value)
         {
-            return ((IMrEDeviceController)_controller).SetValue(registerId, value);
+            return _controller.SetValue(registerId, value);
         }
 
         /// <summary>
