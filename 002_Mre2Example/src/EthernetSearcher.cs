@@ -37,7 +37,7 @@ namespace Mre2Example
                 // with ReuseAddress set on each socket before it binds.
                 udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 udpClient.Client.Bind(new IPEndPoint(IPAddress.Any, SourcePort));
-                var rcv = new IPEndPoint(0, 0);
+                var remoteEndPoint = new IPEndPoint(0, 0);
                 var deviceList = new List<EthernetDevice>();
                 SendUdpSearchPacket();
                 for (;;)
@@ -46,8 +46,8 @@ namespace Mre2Example
                     {
                         // Receive throws once the timeout elapses, and that exception is the
                         // normal exit.
-                        byte[] receiveBuffer = udpClient.Receive(ref rcv);
-                        ReceiveMessage(receiveBuffer, rcv, deviceList);
+                        byte[] receiveBuffer = udpClient.Receive(ref remoteEndPoint);
+                        ReceiveMessage(receiveBuffer, remoteEndPoint, deviceList);
                     }
                     catch (Exception)
                     {
@@ -123,8 +123,7 @@ namespace Mre2Example
             var ip = from.Address.ToString();
             // The reply carries no port, so every board gets a fixed port of 5000.
             var port = 5000;
-            var device = new EthernetDevice(ip, port, serialNumber);
-            return device;
+            return new EthernetDevice(ip, port, serialNumber);
         }
     }
 }
