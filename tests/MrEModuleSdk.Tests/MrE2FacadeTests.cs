@@ -7,6 +7,7 @@ using MrEModuleSdk.Device.Errors;
 using MrEModuleSdk.Devices.Mre2;
 using MrEModuleSdk.Devices.Registers;
 using MrEModuleSdk.Dto;
+using MrEModuleSdk.Utils;
 using Xunit;
 using static MrEModuleSdk.Devices.Registers.EmrE2Registers;
 
@@ -96,21 +97,21 @@ public class MrE2FacadeJobTests(MrE2BoardFixture board) : MrE2FacadeTestBase(boa
     [Fact]
     public void BoardEepromLocksAndMemoryManagerReachTheBoardEeprom()
     {
-        var board = MrE.BoardEeprom;
-        board.UnlockWriting();
-        Assert.Equal(0.778396f, Reg<float>(BoardEepromLock));
-        board.SetBytes(40, [9, 8, 7]);
-        board.LockWriting();
+        var boardEeprom = MrE.BoardEeprom;
+        boardEeprom.UnlockWriting();
+        Assert.Equal(MrEModuleSdkConstants.BoardEepromUnlockValue, Reg<float>(BoardEepromLock));
+        boardEeprom.SetBytes(40, [9, 8, 7]);
+        boardEeprom.LockWriting();
         Assert.Equal(0f, Reg<float>(BoardEepromLock));
-        Assert.Equal(new byte[] { 9, 8, 7 }, board.GetBytes(40, 3));
+        Assert.Equal(new byte[] { 9, 8, 7 }, boardEeprom.GetBytes(40, 3));
         Assert.NotEqual(new byte[] { 9, 8, 7 }, MrE.DeviceEeprom.GetBytes(40, 3));
 
-        var device = MrE.DeviceEeprom;
-        device.UnlockMirrorEepromWriting();
-        Assert.Equal(0.434995f, Reg<float>(MirrorEepromLock));
-        device.LockMirrorEepromWriting();
+        var deviceEeprom = MrE.DeviceEeprom;
+        deviceEeprom.UnlockMirrorEepromWriting();
+        Assert.Equal(MrEModuleSdkConstants.MirrorEepromUnlockValue, Reg<float>(MirrorEepromLock));
+        deviceEeprom.LockMirrorEepromWriting();
         Assert.Equal(0f, Reg<float>(MirrorEepromLock));
-        device.ReparseMirrorEeprom();
+        deviceEeprom.ReparseMirrorEeprom();
 
         Set((VpuPersistenceSave, 5));
         MrE.MemoryManager.SaveMemoryPersistence();
@@ -399,7 +400,7 @@ public class MrE2FacadeJobTests(MrE2BoardFixture board) : MrE2FacadeTestBase(boa
         Set((ControlModeStageAnglePidDesiredSetPointY, 38f));
         Assert.Equal((true, true, GainSchedulingVariable.OpticalFeedbackCurrent),
             (angle.IsGainScheduling(EAxis.Y), angle.ReadDerivativeTermFilterEnabled(EAxis.Y), angle.ReadGainSchedulingVariable(EAxis.Y)));
-        Assert.Equal((2, 1), (Reg<int>(ControlModeStageOfPidGainSchedulingVariableX), Reg<int>(ControlModeStageAnglePidGainSchedulingVariableY)));
+        Assert.Equal(((int)GainSchedulingVariable.OpticalFeedbackError, (int)GainSchedulingVariable.OpticalFeedbackCurrent), (Reg<int>(ControlModeStageOfPidGainSchedulingVariableX), Reg<int>(ControlModeStageAnglePidGainSchedulingVariableY)));
         Assert.Equal(Enumerable.Range(21, 18).Select(i => (float)i),
         [
             angle.ReadPGain(EAxis.Y), angle.ReadIGain(EAxis.Y), angle.ReadDGain(EAxis.Y),

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using GeneralModuleCore.Device.Kummenberg;
 using GeneralModuleCore.Dtos;
 using MrEModuleSdk.Device.Errors;
 using MrEModuleSdk.Devices.Errors;
@@ -7,6 +8,7 @@ using MrEModuleSdk.Devices.Mre3;
 using MrEModuleSdk.Devices.Registers;
 using MrEModuleSdk.Devices.SdkInterfaces;
 using MrEModuleSdk.Dto;
+using MrEModuleSdk.Utils;
 using OptoProductModuleApi.Device;
 using Xunit;
 
@@ -35,19 +37,19 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
 
     private float Float(int registerId) => BitConverter.ToSingle(_mrE.GetValue(registerId));
 
-    private int Mode => BitConverter.ToInt32(_mrE.GetValue(0xF00A));
+    private int Mode => BitConverter.ToInt32(_mrE.GetValue(KummenbergProtocol.Mode));
 
     [Fact]
     public void ConnectSwitchesModesAndDisconnectWithCleanUpLeavesSimpleMode()
     {
         Assert.True(_mrE.IsConnected());
-        Assert.Equal(1, Mode);
+        Assert.Equal(KummenbergProtocol.ProMode, Mode);
         Assert.True(_mrE.ChangeModeToSimple());
-        Assert.Equal(0, Mode);
+        Assert.Equal(KummenbergProtocol.SimpleMode, Mode);
         Assert.True(_mrE.ChangeModeToPro());
-        Assert.Equal(1, Mode);
+        Assert.Equal(KummenbergProtocol.ProMode, Mode);
         Assert.True(_mrE.GoToDfuMode());
-        Assert.Equal(2, Mode);
+        Assert.Equal(KummenbergProtocol.DfuMode, Mode);
         Assert.Equal("ES000042", _mrE.GetElectronicSerialNumber());
 
         _mrE.ChangeModeToPro();
@@ -55,7 +57,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
         Assert.False(_mrE.IsConnected());
         Assert.True(_mrE.Reconnect());
         Assert.True(_mrE.IsConnected());
-        Assert.Equal(0, Mode);
+        Assert.Equal(KummenbergProtocol.SimpleMode, Mode);
     }
 
     [Fact]
@@ -68,7 +70,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
         Assert.Equal("FW-00017", status.GetFirmwareSerialNumber());
         Assert.Equal("SN240017", _mrE.GetProductSerialNumber());
 
-        _mrE.SetValue(0xF008, new DeviceIsDisconnected().Code | new MirrorNotStable().Code);
+        _mrE.SetValue(KummenbergProtocol.StatusBits, new DeviceIsDisconnected().Code | new MirrorNotStable().Code);
         var errors = status.GetDeviceStatus();
         Assert.Equal(2, errors.Length);
         Assert.Contains(errors, e => e is DeviceIsDisconnected);
@@ -95,7 +97,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
             eeprom.GetMaxNegativeCurrent()));
 
         eeprom.UnlockMirrorEepromWriting();
-        Assert.Equal(0.434995f, Float((int)EmrE3Registers.DeviceEepromLock));
+        Assert.Equal(MrEModuleSdkConstants.MirrorEepromUnlockValue, Float((int)EmrE3Registers.DeviceEepromLock));
         eeprom.LockMirrorEepromWriting();
         Assert.Equal(0f, Float((int)EmrE3Registers.DeviceEepromLock));
         eeprom.ReparseMirrorEeprom();
@@ -111,7 +113,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
         Assert.Equal(new byte[] { 1, 1, 1 }, _mrE.GetBytes(0, 3));
 
         eeprom.UnlockWriting();
-        Assert.Equal(0.778396f, Float((int)EmrE3Registers.BoardEepromLock));
+        Assert.Equal(MrEModuleSdkConstants.BoardEepromUnlockValue, Float((int)EmrE3Registers.BoardEepromLock));
         eeprom.LockWriting();
         Assert.Equal(0f, Float((int)EmrE3Registers.BoardEepromLock));
         eeprom.SetDeviceDetectChannelMask(0b10);
@@ -205,7 +207,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
         Set(EmrE3Registers.SnapshotErrorRegister, 0x6004);
         Set(EmrE3Registers.SnapshotErrorValue, 5);
 
-        Assert.Equal((3, 4), (BitConverter.ToInt32(_mrE.GetValue(0xF00B)), BitConverter.ToInt32(_mrE.GetValue(0xF00C))));
+        Assert.Equal((3, 4), (BitConverter.ToInt32(_mrE.GetValue(KummenbergProtocol.SnapshotLoad)), BitConverter.ToInt32(_mrE.GetValue(KummenbergProtocol.SnapshotSave))));
         Assert.Equal((8, 2, 0x60, 0x6004, 5), (snapshots.ReadNumberOfAvailableSnapshots(),
             snapshots.ReadStartupSnapshotNumber(), snapshots.ReadErrorSystemId(), snapshots.ReadErrorRegisterId(),
             snapshots.ReadErrorValue()));
@@ -295,7 +297,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
         input.ChangeActiveSystem(EAxis.X, EmrEInputStageSystems.StaticValue);
         Assert.Equal((EmrEInputStageSystems.StaticValue, EmrEInputStageSystems.ArbitraryVector),
             (input.ReadActiveSystem(EAxis.X), input.ReadActiveSystem(EAxis.Y)));
-        Assert.Equal(0x69, BitConverter.ToInt32(_mrE.GetValue((int)EmrE3Registers.InputStageSystemY)));
+        Assert.Equal((int)EmrESystemsRegisters.SystemIdS1ArbitraryVectorY, BitConverter.ToInt32(_mrE.GetValue((int)EmrE3Registers.InputStageSystemY)));
 
         var value = input.StaticValue;
         value.WriteCurrent(EAxis.X, 0.25f);
@@ -344,7 +346,7 @@ public class MrE3FacadeTests : IClassFixture<MrE3BoardFixture>, IDisposable
             (generator.ReadUnitType(EAxis.X), generator.ReadShape(EAxis.X), generator.ReadFrequency(EAxis.X),
                 generator.ReadAmplitude(EAxis.Y), generator.ReadCycles(EAxis.X), generator.ReadDutyCycles(EAxis.Y),
                 generator.ReadExternalTrigger(EAxis.Y)));
-        Assert.Equal(2, BitConverter.ToInt32(_mrE.GetValue((int)EmrE3Registers.InputStageSignalGeneratorExternalTriggerY)));
+        Assert.Equal((int)EExternalTriggerType.RisingEdge, BitConverter.ToInt32(_mrE.GetValue((int)EmrE3Registers.InputStageSignalGeneratorExternalTriggerY)));
         Assert.Equal(45f, generator.ReadPhaseDelay(EAxis.X), 1e-4f);
         Assert.Equal(MathF.PI / 4, Float((int)EmrE3Registers.InputStageSignalGeneratorPhaseDelayX), 1e-6f);
     }

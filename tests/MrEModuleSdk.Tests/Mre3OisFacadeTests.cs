@@ -3,8 +3,9 @@ using System.Linq;
 using GeneralModuleCore.Dtos;
 using MrEModuleSdk.Device.Errors;
 using MrEModuleSdk.Devices.Mre3Ois;
-using MrEModuleSdk.Devices.SdkInterfaces;
+using MrEModuleSdk.Devices.Registers;
 using MrEModuleSdk.Devices.SdkInterfaces.SignalFlowManager.ControlMode;
+using MrEModuleSdk.Devices.SdkInterfaces;
 using MrEModuleSdk.Dto;
 using Xunit;
 
@@ -195,9 +196,8 @@ public class Mre3OisFacadeTests : IClassFixture<Mre3OisBoardFixture>, IDisposabl
         Assert.Equal(2.5f, _mre.OpticalStabilizationControl.GetOpticalAmplification());
 
         var bytes = Enumerable.Range(0, 70).Select(i => (byte)i).ToArray();
-        // 0x3606 is the gyro correction matrix vector.
-        Assert.True(_mre.SetVector(0x3606, 4, bytes));
-        Assert.Equal(bytes, _mre.GetVector(0x3606, 4, 70));
+        Assert.True(_mre.SetVector((int)EMrE3VectorMap.GyroCorrectionMatrix, 4, bytes));
+        Assert.Equal(bytes, _mre.GetVector((int)EMrE3VectorMap.GyroCorrectionMatrix, 4, 70));
     }
 
     [Fact]

@@ -40,11 +40,11 @@ public class MrE2DeviceController : AbstractDeviceController<IMrE2Transporter>, 
     /// </summary>
     public void AssignProducts(bool isPeriodic = false)
     {
-        var firmwareSerialNumber = GetProductSerialNumber();
+        var productSerialNumber = GetProductSerialNumber();
         // The null check runs before the disconnection check. This way a missing serial number
         // never triggers the error-state query, and the order of the || makes sure of it. Either
         // case leaves the list empty, so callers see no product rather than a stale one.
-        if (firmwareSerialNumber is null || IsDeviceDisconnected())
+        if (productSerialNumber is null || IsDeviceDisconnected())
         {
             // ProductTypesList is always replaced, never mutated. Each call therefore leaves it
             // with zero entries or exactly one entry.
@@ -52,7 +52,7 @@ public class MrE2DeviceController : AbstractDeviceController<IMrE2Transporter>, 
             return;
         }
 
-        if (!OptoProductModuleApiConstants.IsSerialNumberValid(firmwareSerialNumber))
+        if (!OptoProductModuleApiConstants.IsSerialNumberValid(productSerialNumber))
         {
             // An invalid serial number still yields exactly one product, typed MR-15-30 and
             // labelled "INVALIDSN". The device is listed rather than hidden, but the real serial
@@ -64,8 +64,8 @@ public class MrE2DeviceController : AbstractDeviceController<IMrE2Transporter>, 
         // The product type is chosen only by the serial number's prefix: a serial starting with
         // "BN" maps to MR-10-30, and every other valid serial maps to MR-15-30. The check is
         // case-sensitive and ordinal, so "bn..." selects MR-15-30.
-        var selectedProductType = (firmwareSerialNumber.StartsWith("BN")) ? "MR-10-30" : "MR-15-30";
-        ProductTypesList = [new ProductProperties(new ProductType(selectedProductType), firmwareSerialNumber)];
+        var selectedProductType = (productSerialNumber.StartsWith(MrEModuleSdkConstants.Mr1030SnPrefix)) ? "MR-10-30" : "MR-15-30";
+        ProductTypesList = [new ProductProperties(new ProductType(selectedProductType), productSerialNumber)];
     }
 
     /// <summary>

@@ -7,6 +7,7 @@ using MrEModuleSdk.Device.Errors;
 using MrEModuleSdk.Devices.Errors;
 using MrEModuleSdk.Devices.Registers;
 using MrEModuleSdk.Dto;
+using MrEModuleSdk.Utils;
 using GeneralModuleCore.Device;
 using GeneralModuleCore.Services;
 using GeneralModuleCore.Device.Errors;
@@ -606,34 +607,34 @@ namespace MrEModuleSdk.Devices.Mre2
                 case EAxis.X:
                     SetMultipleRegistersValues(
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorAmplitudeX,
-                            (ValueType)axisValues.Amplitude),
+                            axisValues.Amplitude),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorFrequencyX,
-                            (ValueType)axisValues.Frequency),
+                            axisValues.Frequency),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorOffsetX,
-                            (ValueType)axisValues.Offset),
+                            axisValues.Offset),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorPhaseDelayX,
-                            (ValueType)_convertManager.ConvertDegreesToRadians(axisValues.PhaseDelay)),
+                            _convertManager.ConvertDegreesToRadians(axisValues.PhaseDelay)),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorShapeX,
-                            (ValueType)axisValues.Shape),
+                            axisValues.Shape),
                         new KeyValuePair<EmrE2Registers, ValueType>(
                             EmrE2Registers.InputStageSignalGeneratorWaveformRunX,
-                            (ValueType)(axisValues.WaveformRun ? 1 : 0)));
+                            axisValues.WaveformRun ? 1 : 0));
                     break;
                 case EAxis.Y:
                     SetMultipleRegistersValues(
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorAmplitudeY,
-                            (ValueType)axisValues.Amplitude),
+                            axisValues.Amplitude),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorFrequencyY,
-                            (ValueType)axisValues.Frequency),
+                            axisValues.Frequency),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorOffsetY,
-                            (ValueType)axisValues.Offset),
+                            axisValues.Offset),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorPhaseDelayY,
-                            (ValueType)_convertManager.ConvertDegreesToRadians(axisValues.PhaseDelay)),
+                            _convertManager.ConvertDegreesToRadians(axisValues.PhaseDelay)),
                         new KeyValuePair<EmrE2Registers, ValueType>(EmrE2Registers.InputStageSignalGeneratorShapeY,
-                            (ValueType)axisValues.Shape),
+                            axisValues.Shape),
                         new KeyValuePair<EmrE2Registers, ValueType>(
                             EmrE2Registers.InputStageSignalGeneratorWaveformRunY,
-                            (ValueType)(axisValues.WaveformRun ? 1 : 0)));
+                            axisValues.WaveformRun ? 1 : 0));
                     break;
             }
         }
@@ -1589,7 +1590,7 @@ namespace MrEModuleSdk.Devices.Mre2
         /// writing 0. Any other value is not used to unlock here.
         /// </summary>
         public void UnlockMirrorEepromWriting() =>
-            SetRegisterValue(EmrE2Registers.MirrorEepromLock, 0.434995f);
+            SetRegisterValue(EmrE2Registers.MirrorEepromLock, MrEModuleSdkConstants.MirrorEepromUnlockValue);
 
         public void LockMirrorEepromWriting() =>
             SetRegisterValue(EmrE2Registers.MirrorEepromLock, 0);
@@ -1601,7 +1602,7 @@ namespace MrEModuleSdk.Devices.Mre2
         /// The board EEPROM uses its own unlock value, different from the mirror EEPROM's.
         /// </summary>
         public void UnlockBoardEepromWriting() =>
-            SetRegisterValue(EmrE2Registers.BoardEepromLock, 0.778396f);
+            SetRegisterValue(EmrE2Registers.BoardEepromLock, MrEModuleSdkConstants.BoardEepromUnlockValue);
 
         public int ReadStartupSnapshotNumber() =>
             GetSingleRegisterValueInt(EmrE2Registers.DefaultSnapshot);

@@ -61,7 +61,7 @@ public class MrE3DeviceController : AbstractDeviceController<IMrE3Transporter>, 
 
         // Make a heuristic assumption if the product type is not specified.
         // The normal type is 'MR-15-30".
-        var productType = serialNumber.StartsWith(@"BN") ? @"MR-10-30" : @"MR-15-30";
+        var productType = serialNumber.StartsWith(MrEModuleSdkConstants.Mr1030SnPrefix) ? @"MR-10-30" : @"MR-15-30";
 
         // The model query is issued only after the serial number has passed validation, so a
         // device with an invalid serial number is never asked for its model.

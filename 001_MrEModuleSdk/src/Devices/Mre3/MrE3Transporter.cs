@@ -14,6 +14,7 @@ using GeneralModuleCore.Resources;
 using GeneralModuleCore.Services;
 using MrEModuleSdk.Devices.Mre2;
 using MrEModuleSdk.Dto;
+using MrEModuleSdk.Utils;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -822,12 +823,12 @@ namespace MrEModuleSdk.Devices.Mre3
         {
             // The system is mapped to the register id for this axis first, because X and Y use
             // different ids for the same system.
-            var regs = selectedInputStageSystemRegisters.GetInputStageRegisterSystemId(axis);
+            var systemId = selectedInputStageSystemRegisters.GetInputStageRegisterSystemId(axis);
 
             SetRegisterValue(axis == EAxis.X
                     ? Registers.EmrE3Registers.InputStageSystemX
                     : Registers.EmrE3Registers.InputStageSystemY,
-                (int)regs);
+                (int)systemId);
         }
 
         public uint ReaI2CErrorResponse1()
@@ -1236,11 +1237,9 @@ namespace MrEModuleSdk.Devices.Mre3
         /// <returns>Returns array of bytes for Vector peak array</returns>
         private byte[] GetVpmBytes(int index, int length)
         {
-            // Vector register 9728 holds the point array read and written by the vector pattern
-            // methods.
-            var result = GetVectorBytes(9728, index, length);
-
-            return result;
+            // The vector pattern memory holds the point array read and written by the vector
+            // pattern methods.
+            return GetVectorBytes((int)Registers.EmrE3Registers.VectorPatternMemory, index, length);
         }
 
         /// <summary> Writes the vector point array to device memory</summary>
@@ -1248,7 +1247,7 @@ namespace MrEModuleSdk.Devices.Mre3
         /// <param name="inputBytes">Byte array to write</param>
         private void SetVpmBytes(int index, byte[] inputBytes)
         {
-            SetVectorBytes(9728, index, inputBytes);
+            SetVectorBytes((int)Registers.EmrE3Registers.VectorPatternMemory, index, inputBytes);
         }
 
         private int GetVectorEndIndex(EAxis axis)
@@ -3048,7 +3047,7 @@ namespace MrEModuleSdk.Devices.Mre3
         {
             // Unlock is done by writing this fixed key value to the lock register; writing 0 locks
             // it again.
-            SetRegisterValue(Registers.EmrE3Registers.DeviceEepromLock, 0.434995f);
+            SetRegisterValue(Registers.EmrE3Registers.DeviceEepromLock, MrEModuleSdkConstants.MirrorEepromUnlockValue);
         }
 
         /// <summary>
@@ -3076,7 +3075,7 @@ namespace MrEModuleSdk.Devices.Mre3
         public void UnlockBoardEepromWriting()
         {
             // The board lock uses its own key value, distinct from the mirror EEPROM key.
-            SetRegisterValue(Registers.EmrE3Registers.BoardEepromLock, 0.778396f);
+            SetRegisterValue(Registers.EmrE3Registers.BoardEepromLock, MrEModuleSdkConstants.BoardEepromUnlockValue);
         }
 
         /// <summary>Gets the startup snapshot number</summary>
@@ -3482,9 +3481,9 @@ namespace MrEModuleSdk.Devices.Mre3
         {
             // Byte 3 of the response holds the payload length and the payload starts at byte 4; a
             // length of 6 copies bytes 4 to 9.
-            var tmp = GetRegisterValue(registerId);
-            var value = new byte[tmp[3]];
-            Array.Copy(tmp, 4, value, 0, value.Length);
+            var response = GetRegisterValue(registerId);
+            var value = new byte[response[3]];
+            Array.Copy(response, 4, value, 0, value.Length);
             return value;
         }
 
@@ -3500,12 +3499,12 @@ namespace MrEModuleSdk.Devices.Mre3
             var i = 0;
             while (i < vector.Length)
             {
-                var val = vector.Skip(i).Take(32).ToArray();
+                var piece = vector.Skip(i).Take(MrEModuleSdkConstants.ChunkSize).ToArray();
                 // The first failed piece stops the write and returns false; pieces already sent
                 // stay written.
-                if (!SetVectorBytes(registerId, i + index, val))
+                if (!SetVectorBytes(registerId, i + index, piece))
                     return false;
-                i += 32;
+                i += MrEModuleSdkConstants.ChunkSize;
             }
 
             return true;
@@ -3666,15 +3665,15 @@ namespace MrEModuleSdk.Devices.Mre3
             {
                 // The last piece is cut to what remains so the result holds exactly count bytes
                 // when every read succeeds; a failed read gives null.
-                var val = GetVectorBytes(registerId, i, Math.Min(32, index + count - i));
-                if (val == null)
+                var piece = GetVectorBytes(registerId, i, Math.Min(MrEModuleSdkConstants.ChunkSize, index + count - i));
+                if (piece == null)
                 {
                     return null;
                 }
 
-                result.AddRange(val);
+                result.AddRange(piece);
                 
-                i += 32;
+                i += MrEModuleSdkConstants.ChunkSize;
             }
 
             return result.ToArray();
@@ -3688,7 +3687,7 @@ namespace MrEModuleSdk.Devices.Mre3
         {
             // The registers are read in four batches and joined in order; indexes 0 to 24 below
             // depend on this exact order.
-            var partOne =
+            var registerValues =
                 GetMultipleRegistersValue(Registers.EmrE3Registers.BoardEEPROMversion,
                     Registers.EmrE3Registers.BoardEEPROMsubversion,
                     Registers.EmrE3Registers.Partnumber,
@@ -3696,7 +3695,7 @@ namespace MrEModuleSdk.Devices.Mre3
                     Registers.EmrE3Registers.Productversion
                 );
 
-            partOne.AddRange(GetMultipleRegistersValue(Registers.EmrE3Registers.I2Cslaveaddress,
+            registerValues.AddRange(GetMultipleRegistersValue(Registers.EmrE3Registers.I2Cslaveaddress,
                     Registers.EmrE3Registers.FE_autostart,
                     Registers.EmrE3Registers.FE_voltage,
                     Registers.EmrE3Registers.PWM_freq,
@@ -3705,7 +3704,7 @@ namespace MrEModuleSdk.Devices.Mre3
                 )
             );
 
-            partOne.AddRange(GetMultipleRegistersValue(Registers.EmrE3Registers.Device_3V3_state_chan_mask,
+            registerValues.AddRange(GetMultipleRegistersValue(Registers.EmrE3Registers.Device_3V3_state_chan_mask,
                     Registers.EmrE3Registers.PS_temp_limit,
                     Registers.EmrE3Registers.PS_temp_hyst,
                     Registers.EmrE3Registers.OS_temp_limit,
@@ -3715,7 +3714,7 @@ namespace MrEModuleSdk.Devices.Mre3
                 )
             );
 
-            partOne.AddRange(GetMultipleRegistersValue(Registers.EmrE3Registers.SlaveI2Cregistercount,
+            registerValues.AddRange(GetMultipleRegistersValue(Registers.EmrE3Registers.SlaveI2Cregistercount,
                 Registers.EmrE3Registers.PowerOnDelay,
                 Registers.EmrE3Registers.BoardEEPROMParsingresult,
                 Registers.EmrE3Registers.Positivecurrentlimitchan0,
@@ -3725,11 +3724,11 @@ namespace MrEModuleSdk.Devices.Mre3
             ));
 
             // Stays 0 when the read below throws, so the DTO is still built.
-            var productType = 0;
+            var deviceI2cClockFrequency = 0;
 
             try
             {
-                productType = GetSingleRegisterValueInt(Registers.EmrE3Registers.DeviceI2cClockFrequency);
+                deviceI2cClockFrequency = GetSingleRegisterValueInt(Registers.EmrE3Registers.DeviceI2cClockFrequency);
             }
             catch
             {
@@ -3738,21 +3737,21 @@ namespace MrEModuleSdk.Devices.Mre3
 
             // Each entry is converted to the DTO field type in list order; adding or moving a
             // register in the batches above shifts every later index.
-            return new Mre3BoardEepromDto(Convert.ToInt16(partOne[0].Value), Convert.ToInt16(partOne[1].Value),
-                Convert.ToInt32(partOne[2].Value), Convert.ToInt16(partOne[3].Value),
-                Convert.ToInt32(partOne[4].Value), Convert.ToInt32(partOne[5].Value),
-                Convert.ToBoolean(partOne[6].Value),
-                Convert.ToSingle(partOne[7].Value), Convert.ToInt16(partOne[8].Value),
-                Convert.ToInt16(partOne[9].Value), Convert.ToInt16(partOne[10].Value),
-                Convert.ToInt16(partOne[11].Value),
-                Convert.ToSingle(partOne[12].Value), Convert.ToSingle(partOne[13].Value),
-                Convert.ToSingle(partOne[14].Value), Convert.ToSingle(partOne[15].Value),
-                Convert.ToInt64(partOne[16].Value), Convert.ToInt16(partOne[17].Value),
-                Convert.ToInt16(partOne[18].Value), Convert.ToInt16(partOne[19].Value),
-                Convert.ToInt16(partOne[20].Value), Convert.ToInt16(partOne[21].Value),
-                Convert.ToInt16(partOne[22].Value), Convert.ToInt16(partOne[23].Value),
-                Convert.ToInt16(partOne[24].Value),
-                productType
+            return new Mre3BoardEepromDto(Convert.ToInt16(registerValues[0].Value), Convert.ToInt16(registerValues[1].Value),
+                Convert.ToInt32(registerValues[2].Value), Convert.ToInt16(registerValues[3].Value),
+                Convert.ToInt32(registerValues[4].Value), Convert.ToInt32(registerValues[5].Value),
+                Convert.ToBoolean(registerValues[6].Value),
+                Convert.ToSingle(registerValues[7].Value), Convert.ToInt16(registerValues[8].Value),
+                Convert.ToInt16(registerValues[9].Value), Convert.ToInt16(registerValues[10].Value),
+                Convert.ToInt16(registerValues[11].Value),
+                Convert.ToSingle(registerValues[12].Value), Convert.ToSingle(registerValues[13].Value),
+                Convert.ToSingle(registerValues[14].Value), Convert.ToSingle(registerValues[15].Value),
+                Convert.ToInt64(registerValues[16].Value), Convert.ToInt16(registerValues[17].Value),
+                Convert.ToInt16(registerValues[18].Value), Convert.ToInt16(registerValues[19].Value),
+                Convert.ToInt16(registerValues[20].Value), Convert.ToInt16(registerValues[21].Value),
+                Convert.ToInt16(registerValues[22].Value), Convert.ToInt16(registerValues[23].Value),
+                Convert.ToInt16(registerValues[24].Value),
+                deviceI2cClockFrequency
             );
         }
 

@@ -6,11 +6,6 @@ using MrEModuleSdk.Devices.Mre2;
 using MrEModuleSdk.Devices.Mre3;
 using MrEModuleSdk.Devices.Mre3Ois;
 using MrEModuleSdk.Devices.Registers;
-using MrEModuleSdk.Device;
-using MrEModuleSdk.Devices.Errors;
-using MrEModuleSdk.Devices.Mre2;
-using MrEModuleSdk.Devices.Mre3;
-using MrEModuleSdk.Devices.Registers;
 using MrEModuleSdk.Dto;
 using MrEModuleSdk.Utils;
 using OptoProductModuleApi;
@@ -87,7 +82,7 @@ public class Mre3OisDeviceController : AbstractDeviceController<IMre3OisTranspor
         // Fallback type taken from the serial prefix. A serial starting with "BN" maps to
         // "MR-10-30", and anything else maps to "MR-15-30". The switch below overrides this for
         // every model it lists. A model the switch does not name keeps this prefix-based guess.
-        string productTypeString = serialNumber.StartsWith("BN") ? "MR-10-30" : "MR-15-30";
+        string productTypeString = serialNumber.StartsWith(MrEModuleSdkConstants.Mr1030SnPrefix) ? "MR-10-30" : "MR-15-30";
         // Same transporter query that GetDeviceType exposes. The reported model, not the serial
         // prefix, decides the type whenever it is one of the listed cases.
         EDeviceModel deviceModel =  _transporter.GetProductType();
@@ -240,15 +235,12 @@ public class Mre3OisDeviceController : AbstractDeviceController<IMre3OisTranspor
     /// </summary>
     public IProperty[] GetElectronicProperties()
     {
-        List<IProperty> properties =
+        return
         [
             new ElectronicTypeProperty(ElectronicsType.Type.Type),
             new ElectronicSerialNumberProperty(ElectronicsType.SerialNumber),
             new BoardVersionProperty( $"{GetBoardFirmwareMajorVersion()}.{GetBoardFirmwareMinorVersion()}.{GetBoardFirmwareBuildVersion()} ({GetBoardFirmwareId() / 100}-{GetBoardFirmwareBranch():D2}-{GetBoardFirmwareType()})")
         ];
-        
-
-        return properties.ToArray();
     }
 
     /// <summary>
@@ -257,14 +249,13 @@ public class Mre3OisDeviceController : AbstractDeviceController<IMre3OisTranspor
     /// </summary>
     public IProperty[] GetProductProperties(ProductProperties productProperty)
     {
-        List<IProperty> properties =
+        return
         [
             new ProductTypeProperty(productProperty.Type.Type),
             new ProductSerialNumberProperty(productProperty.SerialNumber),
             new EepromVersionProperty(GetEepromVersion().ToString()),
             new EepromSubVersionProperty(GetEepromSubVersion().ToString())
         ];
-        return properties.ToArray();
     }
 
     public IDeviceErrorState[] GetDeviceErrorsAndWarnings()
@@ -1789,7 +1780,7 @@ public class Mre3OisDeviceController : AbstractDeviceController<IMre3OisTranspor
     public void WriteHallSensorInitializationDone(bool initializationDone)
     {
         // write directly to the generalized value
-        _transporter.SetValue(11019, initializationDone);
+        _transporter.SetValue((int)EmrE3Registers.HallSensorInitializationDone, initializationDone);
     }
 
     public bool ReadHallSensorInitializationDone()
